@@ -1,0 +1,11 @@
+namespace CalsaTix
+{
+    public partial class Schedules
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+
+        protected global::CalsaTix.UserControls.Header3 Header1;
+
+        protected global::CalsaTix.UserControls.Footer Footer1;
+    }
+}

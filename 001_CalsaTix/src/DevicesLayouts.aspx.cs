@@ -1,0 +1,28 @@
+using System;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.HtmlControls;
+
+using CalsaTix.Classes;
+
+namespace CalsaTix
+{
+    public partial class DevicesLayouts : Classes.Page
+    {
+        
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+        }
+
+        protected void lnkLogOut_Click(object sender, EventArgs e)
+        {
+            Session.Abandon();
+            Response.Redirect("~/Security/Login.aspx", false);
+        }
+
+    
+    
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+
+namespace CalsaTix.Security
+{
+    public partial class Register : CalsaTix.Classes.Page
+    {
+        protected void Page_Load(object sender, EventArgs e)
+        {
+
+        }
+
+        protected void lnkLogIn_Click(object sender, EventArgs e)
+        {
+            Response.Redirect("Login.aspx", false); 
+        }
+    }
+    
+}

@@ -1,0 +1,150 @@
+using System;
+using System.Configuration;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+using CalsaTix.Classes;
+
+namespace CalsaTix.UserControls
+{
+    public partial class Header3 : System.Web.UI.UserControl
+    {
+        protected void Page_Load(object sender, EventArgs e)
+        {
+            string WebServiceUrl = "";
+            try
+            {
+                WebServiceUrl = System.Configuration.ConfigurationManager.AppSettings["WebServiceUrl"].ToString();
+                if (Session["UserEntity"] == null)
+                {
+                    string userName = Request.Form["username"];
+                    string password = Request.Form["password"];
+                    if (Request.Path == "/Security/Login.aspx")
+                    {
+
+                        if (userName != null && password != null)
+                        {
+                            string json_data = Helper.Getjsondata(WebServiceUrl + "SecurityFinder/SelectUserByName(UserName=" + EncodeKeyValue(userName) + ",Password=" + EncodeKeyValue(password) + ")");
+
+                            if (json_data != "")
+                            {
+                                CalsaTix.Classes.Helper.UserEntity UserEntity_ = new CalsaTix.Classes.Helper.UserEntity();
+                                UserEntity_ = Helper.Deserialise<CalsaTix.Classes.Helper.UserEntity>(json_data);
+                                Session["UserEntity"] = UserEntity_;
+                                HF_Culture.Value = UserEntity_.Culture;
+                                string json_data2 = Helper.Getjsondata(WebServiceUrl + "UserDevicesFinder/DoesUserHasLiscense?USR_ID=" + UserEntity_.USR_ID.ToString() + "&today=" + System.DateTime.Now.ToString("dd/MM/yyyy"));
+
+                                if (json_data2 != "") Response.Redirect("~/UserLayouts.aspx", false);
+                                else Response.Redirect("~/Security/License.aspx", false);
+                                lnk_SignOut.Visible = true;
+                                lnk_ChangePasswd.Visible = true;
+                                this.Page.ClientScript.RegisterStartupScript(this.GetType(), "close", "EnableMenu(true);", true);
+                            }
+                            else
+                            {
+                                this.Page.ClientScript.RegisterStartupScript(this.GetType(), "close", "EnableMenu(false);", true);
+                            }
+                        }
+                        else
+                        {
+                            this.Page.ClientScript.RegisterStartupScript(this.GetType(), "close", "EnableMenu(false);", true);
+                        }
+
+
+
+                    }
+                    else if (Request.Path == "/Security/ForgotPassword.aspx" || Request.Path == "/Security/Register.aspx" || Request.Path == "/Security/Liscense.aspx")
+                    {
+                        this.Page.ClientScript.RegisterStartupScript(this.GetType(), "close", "EnableMenu(false);", true);
+                    }
+                    else
+                    {
+
+                        Response.Redirect("/Security/Login.aspx", false);
+                    }
+
+
+                }
+                else
+                {
+                    CalsaTix.Classes.Helper.UserEntity UserEntity_ = (CalsaTix.Classes.Helper.UserEntity)Session["UserEntity"];
+
+                    HF_Root.Value = System.Configuration.ConfigurationManager.AppSettings["WebServiceUrl"].ToString(); ;
+                    if (Request.Path != "/Security/Login.aspx")
+                    {
+                        lnk_SignOut.Visible = true;
+                        lnk_ChangePasswd.Visible = true;
+                        if (this.Page.UICulture == "Arabic")
+                        {
+                            lblUserName.Text = "مرحبا " + ((CalsaTix.Classes.Helper.UserEntity)Session["UserEntity"]).UserName;
+                        }
+                        else
+                        {
+                            lblUserName.Text = "Welcome " + ((CalsaTix.Classes.Helper.UserEntity)Session["UserEntity"]).UserName;
+                        }
+                    }
+                    else
+                    {
+                        Session["UserEntity"] = null;
+                    }
+                    HF_Culture.Value = UserEntity_.Culture;
+                    if (Request.Path == "/Security/License.aspx" || Request.Path == "/Security/Login.aspx")
+                    {
+                        this.Page.ClientScript.RegisterStartupScript(this.GetType(), "close", "EnableMenu(false);", true);
+                    }
+                    else
+                    {
+                        this.Page.ClientScript.RegisterStartupScript(this.GetType(), "close", "EnableMenu(true);", true);
+                    }
+                }
+
+                HF_Culture.Value = System.Threading.Thread.CurrentThread.CurrentUICulture.Name;
+                if (!IsPostBack)
+                {
+                    if (this.Page.UICulture == "Arabic")
+                    {
+                        HtmlLink CSSAr_ = new HtmlLink();
+                        CSSAr_.Href = "../css/style_ar.css";
+                        CSSAr_.Attributes.Add("type", "text/css");
+                        CSSAr_.Attributes.Add("rel", "stylesheet");
+                        Page.Header.Controls.Add(CSSAr_);
+                    }
+                    else
+                    {
+                        HtmlLink CSS_ = new HtmlLink();
+                        CSS_.Href = "../css/style.css";
+                        CSS_.Attributes.Add("type", "text/css");
+                        CSS_.Attributes.Add("rel", "stylesheet");
+                        Page.Header.Controls.Add(CSS_);
+                    }
+                }
+
+            }
+            catch (Exception ex)
+            {
+                Response.Redirect(Request.RawUrl);
+            }
+
+        }
+
+        private static string EncodeKeyValue(string value)
+        {
+            return Uri.EscapeDataString(value).Replace("(", "%28").Replace(")", "%29").Replace("!", "%21").Replace("*", "%2A").Replace("'", "%27");
+        }
+
+        protected void lnk_SignOut_Click(object sender, EventArgs e)
+        {
+            Session.Abandon();
+            Response.Redirect("/Security/Login.aspx",false); 
+
+        }
+
+        protected void lnk_ChangePasswd_Click(object sender, EventArgs e)
+        {
+            Response.Redirect("/Security/ChangePassword.aspx", false); 
+        }
+    }
+}

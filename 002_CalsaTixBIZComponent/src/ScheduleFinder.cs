@@ -1,0 +1,292 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.ServiceModel;
+using System.ServiceModel.Web;
+using CalsaTix.BIZ.Entity;
+using System.ServiceModel.Activation;
+using System.Globalization;
+
+namespace CalsaTix.BIZ.Component
+{
+    [AspNetCompatibilityRequirements(RequirementsMode = AspNetCompatibilityRequirementsMode.Allowed)]
+    [ServiceContract]
+    public class ScheduleFinder : DAL
+    {
+        [WebGet(UriTemplate = "GetSchedule(USR_ID={USR_ID},LOT_Type={LOT_Type})", ResponseFormat = WebMessageFormat.Json, RequestFormat = WebMessageFormat.Json)]
+        [OperationContract]
+        public scheduleEntity GetSchedule(string USR_ID, string LOT_Type)
+        {
+
+            scheduleEntity schedule = new scheduleEntity();
+
+            try
+            {
+                int vUSR_ID = int.Parse(USR_ID);
+
+                using (CalsatixEntities context = new CalsatixEntities())
+                {
+                    var entities = (from x in context.User_Layouts.Join(context.User_Layout_Schedules, usr_lot => usr_lot.ID, sched => sched.USR_LOT_ID, (usr_lot, sched) => new { usr_lot, sched })
+                                    where x.usr_lot.USR_ID == vUSR_ID && x.usr_lot.LayoutType == LOT_Type
+                                    select new scheduleEntity
+                                    {
+                                        SCD_ID = x.sched.ID,
+                                        From_Date = x.sched.FromDate,
+                                        To_Date = x.sched.ToDate,
+                                        Start_Time = x.sched.StartTime,
+                                        End_Time = x.sched.EndTime,
+
+                                        Sunday = x.sched.Sunday == "Y" ? true : false,
+                                        Monday = x.sched.Monday == "Y" ? true : false,
+                                        Tuesday = x.sched.Tuesday == "Y" ? true : false,
+                                        Wednesday = x.sched.Wednesday == "Y" ? true : false,
+                                        Thursday = x.sched.Thursday == "Y" ? true : false,
+                                        Friday = x.sched.Friday == "Y" ? true : false,
+                                        Saturday = x.sched.Saturday == "Y" ? true : false,
+                                        Repeat = x.sched.repeat == null ? 0 : x.sched.repeat,
+                                        Layout_Type = x.usr_lot.LayoutType
+
+                                    }).FirstOrDefault();
+                    schedule = entities;
+
+                    return schedule;
+                }
+
+            }
+            catch (Exception ex)
+            {
+                
+                return schedule;
+            }
+
+        }
+
+        [OperationContract] 
+        [WebGet(UriTemplate = "GetScheduleByID(USR_ID={USR_ID},SCD_ID={SCD_ID})", ResponseFormat = WebMessageFormat.Json, RequestFormat = WebMessageFormat.Json)]
+        public scheduleEntity GetScheduleByID(string USR_ID, string SCD_ID)
+        {
+
+            scheduleEntity schedule = new scheduleEntity();
+
+            try
+            {
+                int vUSR_ID = int.Parse(USR_ID);
+                int vSCD_ID = int.Parse(SCD_ID);
+
+                using (CalsatixEntities context = new CalsatixEntities())
+                {
+                    var entities = (from x in context.User_Layouts.Join(context.User_Layout_Schedules, usr_lot => usr_lot.ID, sched => sched.USR_LOT_ID, (usr_lot, sched) => new { usr_lot, sched })
+                                    where x.usr_lot.USR_ID == vUSR_ID && x.sched.ID == vSCD_ID
+                                    select new scheduleEntity
+                                    {
+                                        SCD_ID = x.sched.ID,
+                                        From_Date = x.sched.FromDate,
+                                        To_Date = x.sched.ToDate,
+                                        Start_Time = x.sched.StartTime,
+                                        End_Time = x.sched.EndTime,
+                                        SCD_Name = x.sched.Title,
+
+                                        Sunday = x.sched.Sunday == "Y" ? true : false,
+                                        Monday = x.sched.Monday == "Y" ? true : false,
+                                        Tuesday = x.sched.Tuesday == "Y" ? true : false,
+                                        Wednesday = x.sched.Wednesday == "Y" ? true : false,
+                                        Thursday = x.sched.Thursday == "Y" ? true : false,
+                                        Friday = x.sched.Friday == "Y" ? true : false,
+                                        Saturday = x.sched.Saturday == "Y" ? true : false,
+                                        Repeat = x.sched.repeat == null ? 0 : x.sched.repeat,
+                                        Layout_Type = x.usr_lot.LayoutType
+                                    }).FirstOrDefault();
+
+                    schedule = entities;
+
+                    if (schedule.Start_Time != null)
+                        schedule.Start_Time_String = schedule.Start_Time.Value.ToString("dd/MM/yyyy hh:mm tt");
+                    if (schedule.End_Time != null)
+                        schedule.End_Time_String = schedule.End_Time.Value.ToString("dd/MM/yyyy hh:mm tt");
+                    return schedule;
+                }
+
+            }
+            catch (Exception ex)
+            {
+
+                return schedule;
+            }
+        }
+
+
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", UriTemplate = "ChangeSchedule", ResponseFormat = WebMessageFormat.Json, RequestFormat = WebMessageFormat.Json)]
+        public int ChangeSchedule(scheduleEntity schedule)
+        {
+            try
+            {
+                DateTime lastUpdate = DateTime.Now;
+                using (CalsatixEntities context = new CalsatixEntities())
+                {
+                    int? vGRP_ID = schedule.GRP_ID == 0 ? null : schedule.GRP_ID;
+
+                    int vUsrId = context.User_Layouts.Where(uLot => uLot.ID == schedule.LOT_ID).Select(uLot => uLot.USR_ID).FirstOrDefault();
+
+                    User_Layout_Schedules sched = new User_Layout_Schedules();
+                    if (schedule.SCD_ID != null && schedule.SCD_ID != 0)
+                    {
+                        int? old_USR_LOT_ID = null;
+
+                        sched = context.User_Layout_Schedules.Where(s => s.ID == schedule.SCD_ID).FirstOrDefault();
+
+                        sched.FromDate = schedule.From_Date_String == null ? null : (DateTime?)DateTime.ParseExact(schedule.From_Date_String, "dd/MM/yyyy", null);
+                        sched.ToDate = schedule.To_Date_String == null ? null : (DateTime?)DateTime.ParseExact(schedule.To_Date_String, "dd/MM/yyyy", null);
+                        sched.StartTime = schedule.Start_Time_String == null ? null : (DateTime?)DateTime.ParseExact(schedule.Start_Time_String, "dd/MM/yyyy hh:mm tt", CultureInfo.InvariantCulture);
+                        sched.EndTime = schedule.End_Time_String == null ? null : (DateTime?)DateTime.ParseExact(schedule.End_Time_String, "dd/MM/yyyy hh:mm tt", CultureInfo.InvariantCulture);
+
+                        sched.Sunday = schedule.Sunday == null ? null : (bool)schedule.Sunday ? "Y" : null;
+                        sched.Monday = schedule.Monday == null ? null : (bool)schedule.Monday ? "Y" : null;
+                        sched.Tuesday = schedule.Tuesday == null ? null : (bool)schedule.Tuesday ? "Y" : null;
+                        sched.Wednesday = schedule.Wednesday == null ? null : (bool)schedule.Wednesday ? "Y" : null;
+                        sched.Thursday = schedule.Thursday == null ? null : (bool)schedule.Thursday ? "Y" : null;
+                        sched.Friday = schedule.Friday == null ? null : (bool)schedule.Friday ? "Y" : null;
+                        sched.Saturday = schedule.Saturday == null ? null : (bool)schedule.Saturday ? "Y" : null;
+                        sched.repeat = schedule.Repeat == null ? 0 : schedule.Repeat;
+
+                        old_USR_LOT_ID = sched.USR_LOT_ID;
+                        sched.USR_LOT_ID = schedule.LOT_ID;
+                        sched.GRP_ID = vGRP_ID;
+                        sched.Title = schedule.SCD_Name;
+                        sched.LastUpdate = lastUpdate;
+                        sched = (User_Layout_Schedules)DAL.Update(sched, "CalsatixEntities.User_Layout_Schedules");
+
+                        //Update dos devices associados ao agendamento
+                        List<User_Devices> devices = context.User_Devices.Where(usrDev => usrDev.GRP_ID == vGRP_ID || (usrDev.GRP_ID == null && vGRP_ID == null)).ToList();
+                        foreach (User_Devices dev in devices)
+                        {
+                            
+                            //Update do User_Device (Informa que a alteração foi realizada)
+                            dev.LastChangedDate = lastUpdate;
+                            dev.SheduleChangedDate = lastUpdate;
+                            DAL.Update(dev, "User_Devices");
+                            //Termina a alteração do User_Device
+
+                            User_Layout_Devices usr_LOT_Dev = context.User_Layout_Devices.FirstOrDefault(usrLayoutDev => (usrLayoutDev.USR_LOT_ID == old_USR_LOT_ID) && usrLayoutDev.USR_DEV_ID == dev.ID && usrLayoutDev.SDL_ID == schedule.SCD_ID);
+                            usr_LOT_Dev.USR_LOT_ID = schedule.LOT_ID.Value;
+                            usr_LOT_Dev.LastUpdate = lastUpdate;
+                            DAL.Update(usr_LOT_Dev, "CalsatixEntities.User_Layout_Devices");
+                        }
+                    }
+                    else
+                    {
+                        sched.FromDate = schedule.From_Date_String == null ? null : (DateTime?)DateTime.ParseExact(schedule.From_Date_String, "dd/MM/yyyy", null);
+                        sched.ToDate = schedule.To_Date_String == null ? null : (DateTime?)DateTime.ParseExact(schedule.To_Date_String, "dd/MM/yyyy", null);
+                        sched.StartTime = schedule.Start_Time_String == null ? null : (DateTime?)DateTime.ParseExact(schedule.Start_Time_String, "dd/MM/yyyy hh:mm tt", CultureInfo.InvariantCulture);
+                        sched.EndTime = schedule.End_Time_String == null ? null : (DateTime?)DateTime.ParseExact(schedule.End_Time_String, "dd/MM/yyyy hh:mm tt", CultureInfo.InvariantCulture);
+
+                        sched.Sunday = schedule.Sunday == null ? null : (bool)schedule.Sunday ? "Y" : null;
+                        sched.Monday = schedule.Monday == null ? null : (bool)schedule.Monday ? "Y" : null;
+                        sched.Tuesday = schedule.Tuesday == null ? null : (bool)schedule.Tuesday ? "Y" : null;
+                        sched.Wednesday = schedule.Wednesday == null ? null : (bool)schedule.Wednesday ? "Y" : null;
+                        sched.Thursday = schedule.Thursday == null ? null : (bool)schedule.Thursday ? "Y" : null;
+                        sched.Friday = schedule.Friday == null ? null : (bool)schedule.Friday ? "Y" : null;
+                        sched.Saturday = schedule.Saturday == null ? null : (bool)schedule.Saturday ? "Y" : null;
+                        sched.repeat = schedule.Repeat == null ? 0 : schedule.Repeat;
+
+                        sched.USR_LOT_ID = schedule.LOT_ID;
+                        sched.GRP_ID = vGRP_ID;
+                        sched.Title = schedule.SCD_Name;
+                        sched.LastUpdate = lastUpdate;
+                        sched = (User_Layout_Schedules)DAL.Insert(sched, "CalsatixEntities.User_Layout_Schedules");
+                        List<User_Devices> devices = context.User_Devices.Where(usrDev => (usrDev.GRP_ID == vGRP_ID || (usrDev.GRP_ID == null && vGRP_ID == null)) && usrDev.USR_ID == vUsrId).ToList();
+                        foreach (User_Devices dev in devices)
+                        {
+                            //Update do User_Device (Informa que a alteração foi realizada)
+                            dev.LastChangedDate = lastUpdate;
+                            dev.SheduleChangedDate = lastUpdate;
+                            DAL.Update(dev, "User_Devices");
+                            //Termina a alteração do User_Device
+                            User_Layout_Devices usr_LOT_Dev = new User_Layout_Devices();
+                            usr_LOT_Dev.SDL_ID = sched.ID;
+                            usr_LOT_Dev.USR_LOT_ID = schedule.LOT_ID.Value;
+                            usr_LOT_Dev.USR_DEV_ID = dev.ID;
+                            usr_LOT_Dev.LastUpdate = lastUpdate;
+                            DAL.Insert(usr_LOT_Dev, "CalsatixEntities.User_Layout_Devices");
+                        }
+                    }
+                    return sched.ID;
+                }
+            }
+            catch (Exception ex)
+            {
+                return 0;
+            }
+        }
+
+
+
+        [OperationContract]
+        [WebGet(UriTemplate = "DeleteRule(SCD_ID={SCD_ID})", ResponseFormat = WebMessageFormat.Json, RequestFormat = WebMessageFormat.Json)]
+        public string DeleteRule(string SCD_ID)
+        {
+            try
+            {
+                int vSCD_ID = int.Parse(SCD_ID);
+                DateTime lastUpdate = DateTime.Now;
+                using (CalsatixEntities context = new CalsatixEntities())
+                {
+
+
+                    User_Layout_Schedules uSch = context.User_Layout_Schedules.Where(s => s.ID == vSCD_ID).FirstOrDefault();
+                    if (uSch != null)
+                    {
+                        uSch.LastUpdate = lastUpdate;
+                        uSch.Deleted = "Y";
+                        DAL.Update(uSch, "User_Layout_Schedules");
+                        List<User_Layout_Devices> usrLOTDevItens = context.User_Layout_Devices.Where(uLot => uLot.SDL_ID == vSCD_ID && (uLot.Deleted == null || uLot.Deleted == "N")).ToList();
+                        foreach (User_Layout_Devices itm in usrLOTDevItens)
+                        {
+                            User_Devices usrDev = context.User_Devices.Where(d => d.ID == itm.USR_DEV_ID).FirstOrDefault();
+                            if (usrDev != null)
+                            {
+                                //Update do User_Device (Informa que a alteração foi realizada)
+                                usrDev.LastChangedDate = lastUpdate;
+                                usrDev.SheduleChangedDate = lastUpdate;
+                                DAL.Update(usrDev, "User_Devices");
+                                //Termina a alteração do User_Device
+                            }
+                            itm.Deleted = "Y";
+                            itm.LastUpdate = lastUpdate;
+                            DAL.Update(itm, "User_Layout_Devices");
+                        }
+
+                        return "1" ;
+
+                    }
+                    return null;
+                }
+            }
+            catch (Exception ex)
+            {
+
+                return null;
+            }
+        }
+
+        private string Concat(string data)
+        {
+            if (data != null)
+            {
+                if (data.Length > 0)
+                {
+                    data = data + ",";
+                }
+            }
+            else
+            {
+                return "";
+            }
+            return data;
+        }
+
+
+
+    }
+}
