@@ -349,7 +349,7 @@ namespace CalsaTix.BIZ.Component
 
                 using (var context = new CalsatixEntities())
                 {
-                    List<License> lstLicence = context.Licenses.Select(lcns => lcns).ToList();
+                    List<CalsaTix.BIZ.Entity.License> lstLicence = context.Licenses.Select(lcns => lcns).ToList();
                     for (int i = 0; i < lstLicence.Count; i++)
                     {
                         LicenceEntity licDev = new LicenceEntity();

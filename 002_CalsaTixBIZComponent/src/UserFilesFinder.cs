@@ -40,7 +40,7 @@ namespace CalsaTix.BIZ.Component
                            FileSize=long.Parse(FileSize),
                            USR_ID=u                           
                        };
-                    uFiles = (User_Files)base.Insert(uFiles, "CalsatixEntities.User_Files");
+                    uFiles = (User_Files)DAL.Insert(uFiles, "CalsatixEntities.User_Files");
                     return uFiles.ID.ToString();
                 }
                 
@@ -138,7 +138,7 @@ namespace CalsaTix.BIZ.Component
 
         private User_Files UpdateUserFile(User_Files files)
         {
-            return (User_Files)base.Update(files, "CalsatixEntities.User_Files");
+            return (User_Files)DAL.Update(files, "CalsatixEntities.User_Files");
         }
 
         [OperationContract]
@@ -157,7 +157,7 @@ namespace CalsaTix.BIZ.Component
                     uFile.FileType = "H";
                     uFile.USR_ID = vUser_ID;
                     uFile.Deleted = "N";
-                    uFile = (User_Files)base.Insert(uFile, "CalsatixEntities.User_Files");
+                    uFile = (User_Files)DAL.Insert(uFile, "CalsatixEntities.User_Files");
                     UserFilesEntity uFilesEnt = new UserFilesEntity()
                     {
                         LastUpdate = uFile.LastUpdate,
@@ -180,7 +180,7 @@ namespace CalsaTix.BIZ.Component
 
         private PlayList InsertPlayList(PlayList playList)
         {
-            return (PlayList)base.Insert(playList, "CalsatixEntities.PlayLists");
+            return (PlayList)DAL.Insert(playList, "CalsatixEntities.PlayLists");
         }
 
         [WebGet(UriTemplate = "SelectAllRSS()", ResponseFormat = WebMessageFormat.Json, RequestFormat = WebMessageFormat.Json)]

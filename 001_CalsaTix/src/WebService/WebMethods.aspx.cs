@@ -12,7 +12,8 @@ using System.Web.Script.Services;
 using System.Web.Script.Serialization;
 
 
-using CalsaTix.Classes.Helper;
+using CalsaTix.Classes;
+using static CalsaTix.Classes.Helper;
 
 namespace CalsaTix.WebService
 {
