@@ -10,7 +10,7 @@ namespace CalsaTix.BIZ.Entity
     /// instance tracks the changes to the entities it has loaded or added until SaveChanges is
     /// called, so one instance should not be shared across unrelated units of work.
     /// </summary>
-    public class CalsatixEntities : ObjectContext
+    public partial class CalsatixEntities : ObjectContext
     {
         /// <summary>
         /// Each set is created on first access and then cached in its field, so repeated reads of a
