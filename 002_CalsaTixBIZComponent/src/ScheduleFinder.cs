@@ -270,6 +270,78 @@ namespace CalsaTix.BIZ.Component
             }
         }
 
+        [OperationContract]
+        [WebGet(UriTemplate = "SelectAllUserSchedules(User_ID={User_ID})", ResponseFormat = WebMessageFormat.Json, RequestFormat = WebMessageFormat.Json)]
+        public List<scheduleEntity> SelectAllUserSchedules(string User_ID)
+        {
+            int vUSR_ID = int.Parse(User_ID);
+            using (CalsatixEntities context = new CalsatixEntities())
+            {
+                List<scheduleEntity> schedules = (from sched in context.User_Layout_Schedules
+                                                  join usr_lot in context.User_Layouts on sched.USR_LOT_ID equals usr_lot.ID
+                                                  where usr_lot.USR_ID == vUSR_ID && (sched.Deleted == null || sched.Deleted == "N")
+                                                  select new scheduleEntity
+                                                  {
+                                                      SCD_ID = sched.ID,
+                                                      SCD_Name = sched.Title,
+                                                      USR_ID = usr_lot.USR_ID,
+                                                      LOT_ID = usr_lot.ID,
+                                                      Layout_Title = usr_lot.Title,
+                                                      Layout_Type = usr_lot.LayoutType,
+                                                      GRP_ID = sched.GRP_ID,
+                                                      GroupName = sched.User_Groups.GroupName,
+                                                      From_Date = sched.FromDate,
+                                                      To_Date = sched.ToDate,
+                                                      Start_Time = sched.StartTime,
+                                                      End_Time = sched.EndTime,
+                                                      Sunday = sched.Sunday == "Y" ? true : false,
+                                                      Monday = sched.Monday == "Y" ? true : false,
+                                                      Tuesday = sched.Tuesday == "Y" ? true : false,
+                                                      Wednesday = sched.Wednesday == "Y" ? true : false,
+                                                      Thursday = sched.Thursday == "Y" ? true : false,
+                                                      Friday = sched.Friday == "Y" ? true : false,
+                                                      Saturday = sched.Saturday == "Y" ? true : false,
+                                                      Repeat = sched.repeat == null ? 0 : sched.repeat
+                                                  }).ToList();
+                foreach (scheduleEntity schedule in schedules)
+                {
+                    if (schedule.Start_Time != null)
+                        schedule.Start_Time_String = schedule.Start_Time.Value.ToString("dd/MM/yyyy hh:mm tt");
+                    if (schedule.End_Time != null)
+                        schedule.End_Time_String = schedule.End_Time.Value.ToString("dd/MM/yyyy hh:mm tt");
+                }
+                return schedules;
+            }
+        }
+
+        [OperationContract]
+        [WebGet(UriTemplate = "SelectAllUserDevicesSchedules(User_ID={User_ID},LCN_ID={LCN_ID})", ResponseFormat = WebMessageFormat.Json, RequestFormat = WebMessageFormat.Json)]
+        public List<UserDevicesEntity> SelectAllUserDevicesSchedules(string User_ID, string LCN_ID)
+        {
+            int vUSR_ID = int.Parse(User_ID);
+            int vLCN_ID = int.Parse(LCN_ID);
+            using (CalsatixEntities context = new CalsatixEntities())
+            {
+                List<UserDevicesEntity> devices = UserDevicesFinder.SelectDevices(context.User_Devices.Where(dev => dev.USR_ID == vUSR_ID && dev.LCN_ID == vLCN_ID));
+                foreach (UserDevicesEntity device in devices)
+                {
+                    device.layouts = (from lotDev in context.User_Layout_Devices
+                                      where lotDev.USR_DEV_ID == device.ID && (lotDev.Deleted == null || lotDev.Deleted == "N")
+                                      select new UserLayoutEntity
+                                      {
+                                          ID = lotDev.USR_LOT_ID,
+                                          USR_ID = lotDev.User_Layouts.USR_ID,
+                                          Title = lotDev.User_Layouts.Title,
+                                          LayoutType = lotDev.User_Layouts.LayoutType,
+                                          SCD_ID = lotDev.SDL_ID,
+                                          SCD_Data = lotDev.User_Layout_Schedules.Title,
+                                          DEV_ID = lotDev.USR_DEV_ID
+                                      }).ToList();
+                }
+                return devices;
+            }
+        }
+
         private string Concat(string data)
         {
             if (data != null)

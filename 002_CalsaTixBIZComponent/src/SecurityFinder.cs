@@ -54,6 +54,33 @@ namespace CalsaTix.BIZ.Component
         }
 
 
+        [OperationContract]
+        [WebGet(UriTemplate = "SelectUserByName(UserName={UserName},Password={Password})",
+         ResponseFormat = WebMessageFormat.Json, RequestFormat = WebMessageFormat.Json)]
+        public UserEntity SelectUserByName(string UserName, string Password)
+        {
+            try
+            {
+                using (var context = new CalsatixEntities())
+                {
+                    Password = Encrypt(Password, "ENCRYPTION_KEY_PLACEHOLDER");
+                    return context.Users.Where(usr => usr.UserName == UserName && usr.Password == Password)
+                                  .Select(usr => new UserEntity
+                                  {
+                                      USR_ID = usr.ID,
+                                      UserName = usr.UserName,
+                                      Email = usr.Email,
+                                      LCN_ID = usr.User_License.Select(ulic => (int?)ulic.LCN_ID).FirstOrDefault()
+                                  }).FirstOrDefault();
+                }
+            }
+            catch (Exception ex)
+            {
+                return null;
+            }
+        }
+
+
         private bool CheckRegistry()
         {
             try

@@ -6,6 +6,7 @@ using System.ServiceModel.Web;
 using System.ServiceModel.Activation;
 using System.ServiceModel;
 using System.Data;
+using System.Globalization;
 namespace CalsaTix.BIZ.Component
 {
     [ServiceContract]
@@ -19,14 +20,15 @@ namespace CalsaTix.BIZ.Component
         {
             try
             {
-                DateTime vToday = Convert.ToDateTime(today);
+                DateTime vToday = DateTime.ParseExact(today, "dd/MM/yyyy", CultureInfo.InvariantCulture);
+                DateTime vTomorrow = vToday.AddDays(1);
                 int vUSR_ID = int.Parse(USR_ID);
                 using (var ctx = new CalsatixEntities())
                 {
                     // Check if user has License
                     var usrLicense = from lc in ctx.User_License
                                      where lc.USR_ID == vUSR_ID &&
-                                            lc.FromDate <= vToday &&
+                                            lc.FromDate < vTomorrow &&
                                             lc.ToDate >= vToday
                                      select lc;
                     var licCount = usrLicense.Count();
@@ -40,6 +42,51 @@ namespace CalsaTix.BIZ.Component
             {
                 return "";
             }
+        }
+        [WebGet(RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json, UriTemplate = "GetUserDevices(USR_ID={USR_ID},LCN_ID={LCN_ID},today={today},GRP_ID={GRP_ID})")]
+        [OperationContract]
+        public List<UserDevicesEntity> GetUserDevices(string USR_ID, string LCN_ID, string today, string GRP_ID)
+        {
+            int vUSR_ID = int.Parse(USR_ID);
+            int vLCN_ID = int.Parse(LCN_ID);
+            int? vGRP_ID = int.Parse(GRP_ID);
+            DateTime vToday = new DateTime(long.Parse(today));
+            if (vGRP_ID == 0)
+                vGRP_ID = null;
+            using (var ctx = new CalsatixEntities())
+            {
+                List<UserDevicesEntity> devices = SelectDevices(ctx.User_Devices.Where(dev => dev.USR_ID == vUSR_ID && dev.LCN_ID == vLCN_ID
+                                                                && (dev.GRP_ID == vGRP_ID || (dev.GRP_ID == null && vGRP_ID == null))));
+                // A device is online while it has checked in within two of its check-in intervals.
+                foreach (var device in devices)
+                    device.Status = device.LastSyncDate != null && device.LastSyncDate.Value.AddSeconds(2 * (device.BG_Interval ?? 60)) >= vToday
+                                    ? "Online" : "Offline";
+                return devices;
+            }
+        }
+
+        /// <summary>
+        /// The devices' own fields, as the device lists of the site show them.
+        /// </summary>
+        public static List<UserDevicesEntity> SelectDevices(IQueryable<User_Devices> devices)
+        {
+            var lstDevices = devices.OrderBy(dev => dev.ID).Select(dev => new UserDevicesEntity
+            {
+                ID = dev.ID,
+                GeneratedCode = dev.GeneratedCode,
+                DeviceData = dev.DeviceData,
+                LastSyncDate = dev.LastSyncDate,
+                LastSyncDevDate = dev.LastSyncDeviceDate,
+                BG_Interval = dev.BG_Interval,
+                ShutDownTime = dev.ShutDownTime,
+                InternalFreeSpace = dev.InternalFreeSpace,
+                ExternalFreeSpace = dev.ExternalFreeSpace,
+                DeviceBranch = dev.DeviceBranch
+            }).ToList();
+            foreach (var device in lstDevices)
+                if (device.ShutDownTime != null)
+                    device.ShutDownTimeString = device.ShutDownTime.Value.ToString("HH:mm");
+            return lstDevices;
         }
         [WebInvoke(Method = "POST", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json, UriTemplate = "InsertNotification")]
         [OperationContract]

@@ -183,6 +183,216 @@ namespace CalsaTix.BIZ.Component
             return (PlayList)DAL.Insert(playList, "CalsatixEntities.PlayLists");
         }
 
+        [OperationContract]
+        [WebGet(UriTemplate = "SelectUserPlaylistInPanel(Panel_ID={Panel_ID},Layout_ID={Layout_ID},User_ID={User_ID})", ResponseFormat = WebMessageFormat.Json, RequestFormat = WebMessageFormat.Json)]
+        public List<UserPlayListsEntity> SelectUserPlaylistInPanel(String Panel_ID, String Layout_ID, String User_ID)
+        {
+            int vPanel_ID = int.Parse(Panel_ID);
+            int vLayout_ID = int.Parse(Layout_ID);
+            int vUser_ID = int.Parse(User_ID);
+            using (CalsatixEntities calsaTixContext = new CalsatixEntities())
+            {
+                return (from plst in calsaTixContext.PlayLists
+                        where plst.PanelNo == vPanel_ID && plst.USR_LOT_ID == vLayout_ID && plst.User_Layouts.USR_ID == vUser_ID
+                              && (plst.Deleted == null || plst.Deleted == "N")
+                        orderby plst.Seq
+                        select new UserPlayListsEntity()
+                        {
+                            ID = plst.ID,
+                            USR_ID = vUser_ID,
+                            USR_LOT_ID = plst.USR_LOT_ID,
+                            LayoutType = plst.User_Layouts.LayoutType,
+                            PanelNo = plst.PanelNo,
+                            PlayType = plst.PlayType,
+                            Seq = plst.Seq,
+                            Interval = plst.Interval,
+                            Recent = plst.Recent,
+                            RSS_ID = plst.RSS_ID,
+                            FIL_ID = plst.FIL_ID,
+                            LastUpdate = plst.LastUpdate,
+                            FileName = plst.User_Files.FileName,
+                            FileDesc = plst.User_Files.FileDesc,
+                            FileSize = plst.User_Files.FileSize,
+                            Channel_Title = plst.RSS.Channel_Title,
+                            Feed_Url = plst.RSS.Feed_Url,
+                            Logo = plst.RSS.Logo,
+                            Language = plst.RSS.Language
+                        }).ToList<UserPlayListsEntity>();
+            }
+        }
+
+        [OperationContract]
+        [WebGet(UriTemplate = "AddRSS(Seq={Seq},RSS_ID={RSS_ID},Recent={Recent},Layout_ID={Layout_ID},Panel_No={Panel_No},User_ID={User_ID},Interval={Interval})", ResponseFormat = WebMessageFormat.Json, RequestFormat = WebMessageFormat.Json)]
+        public UserPlayListsEntity AddRSS(String Seq, String RSS_ID, String Recent, String Layout_ID, String Panel_No, String User_ID, String Interval)
+        {
+            return AddToPlayList(User_ID, Layout_ID, Panel_No, "R", Seq, Interval, int.Parse(Recent), int.Parse(RSS_ID), null);
+        }
+
+        [OperationContract]
+        [WebGet(UriTemplate = "AddImage(Seq={Seq},Layout_ID={Layout_ID},Panel_No={Panel_No},User_ID={User_ID},File_ID={File_ID},Interval={Interval})", ResponseFormat = WebMessageFormat.Json, RequestFormat = WebMessageFormat.Json)]
+        public UserPlayListsEntity AddImage(String Seq, String Layout_ID, String Panel_No, String User_ID, String File_ID, String Interval)
+        {
+            return AddToPlayList(User_ID, Layout_ID, Panel_No, "I", Seq, Interval, null, null, int.Parse(File_ID));
+        }
+
+        [OperationContract]
+        [WebGet(UriTemplate = "AddLink(Seq={Seq},Layout_ID={Layout_ID},Panel_No={Panel_No},User_ID={User_ID},File_ID={File_ID},Interval={Interval})", ResponseFormat = WebMessageFormat.Json, RequestFormat = WebMessageFormat.Json)]
+        public UserPlayListsEntity AddLink(String Seq, String Layout_ID, String Panel_No, String User_ID, String File_ID, String Interval)
+        {
+            return AddToPlayList(User_ID, Layout_ID, Panel_No, "H", Seq, Interval, null, null, int.Parse(File_ID));
+        }
+
+        [OperationContract]
+        [WebGet(UriTemplate = "AddVideo(Seq={Seq},Layout_ID={Layout_ID},Panel_No={Panel_No},User_ID={User_ID},File_ID={File_ID})", ResponseFormat = WebMessageFormat.Json, RequestFormat = WebMessageFormat.Json)]
+        public UserPlayListsEntity AddVideo(String Seq, String Layout_ID, String Panel_No, String User_ID, String File_ID)
+        {
+            return AddToPlayList(User_ID, Layout_ID, Panel_No, "V", Seq, null, null, null, int.Parse(File_ID));
+        }
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", UriTemplate = "InsertNewLinkPOST", ResponseFormat = WebMessageFormat.Json, RequestFormat = WebMessageFormat.Json)]
+        public UserPlayListsEntity InsertNewLinkPOST(UserPlayListsEntity playlist)
+        {
+            return InsertFileToPlayList(playlist, "H");
+        }
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", UriTemplate = "InsertTextPOST", ResponseFormat = WebMessageFormat.Json, RequestFormat = WebMessageFormat.Json)]
+        public UserPlayListsEntity InsertTextPOST(UserPlayListsEntity playlist)
+        {
+            return InsertFileToPlayList(playlist, "T");
+        }
+
+        [OperationContract]
+        [WebInvoke(Method = "POST", UriTemplate = "InsertWebPage", ResponseFormat = WebMessageFormat.Json, RequestFormat = WebMessageFormat.Json)]
+        public UserPlayListsEntity InsertWebPage(UserPlayListsEntity playlist)
+        {
+            return InsertFileToPlayList(playlist, "W");
+        }
+
+        [OperationContract]
+        [WebGet(UriTemplate = "UpdatePlayList(USR_ID={USR_ID},Seq={Seq},Recent={Recent},Interval={Interval},PlayList_ID={PlayList_ID})", ResponseFormat = WebMessageFormat.Json, RequestFormat = WebMessageFormat.Json)]
+        public bool UpdatePlayList(String USR_ID, String Seq, String Recent, String Interval, String PlayList_ID)
+        {
+            int vUser_ID = int.Parse(USR_ID);
+            int vPlayList_ID = int.Parse(PlayList_ID);
+            using (CalsatixEntities calsaTixContext = new CalsatixEntities())
+            {
+                PlayList playList = calsaTixContext.PlayLists.Where(plst => plst.ID == vPlayList_ID && plst.User_Layouts.USR_ID == vUser_ID).FirstOrDefault();
+                if (playList == null)
+                    return false;
+                playList.Seq = ParseNumber(Seq);
+                playList.Recent = ParseNumber(Recent);
+                playList.Interval = ParseNumber(Interval);
+                playList.LastUpdate = DateTime.Now;
+                DAL.Update(playList, "CalsatixEntities.PlayLists");
+                PlayListChanged(playList.USR_LOT_ID, playList.LastUpdate.Value);
+                return true;
+            }
+        }
+
+        [OperationContract]
+        [WebGet(UriTemplate = "DeletePlayList(PlayListID={PlayListID})", ResponseFormat = WebMessageFormat.Json, RequestFormat = WebMessageFormat.Json)]
+        public string DeletePlayList(String PlayListID)
+        {
+            try
+            {
+                int vPlayListID = int.Parse(PlayListID);
+                using (CalsatixEntities calsaTixContext = new CalsatixEntities())
+                {
+                    PlayList playList = calsaTixContext.PlayLists.Where(plst => plst.ID == vPlayListID).FirstOrDefault();
+                    if (playList != null)
+                    {
+                        playList.Deleted = "Y";
+                        playList.LastUpdate = DateTime.Now;
+                        DAL.Update(playList, "CalsatixEntities.PlayLists");
+                        PlayListChanged(playList.USR_LOT_ID, playList.LastUpdate.Value);
+                    }
+                    return "1";
+                }
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
+
+        private static int? ParseNumber(String value)
+        {
+            int number;
+            return int.TryParse(value, out number) ? number : (int?)null;
+        }
+
+        /// <summary>
+        /// Stores a link, text or web page as a file of the user and puts it on the panel's playlist.
+        /// </summary>
+        private UserPlayListsEntity InsertFileToPlayList(UserPlayListsEntity playlist, String fileType)
+        {
+            User_Files uFile = new User_Files();
+            uFile.LastUpdate = DateTime.Now;
+            uFile.FileName = playlist.FileName;
+            uFile.FileDesc = playlist.FileDesc;
+            uFile.FileType = fileType;
+            uFile.USR_ID = playlist.USR_ID;
+            uFile.Deleted = "N";
+            uFile = (User_Files)DAL.Insert(uFile, "CalsatixEntities.User_Files");
+            UserPlayListsEntity entry = AddToPlayList(playlist.USR_ID.ToString(), playlist.USR_LOT_ID.ToString(), playlist.PanelNo.ToString(), fileType,
+                                                      playlist.Seq.ToString(), playlist.Interval.ToString(), null, null, uFile.ID);
+            entry.FileName = uFile.FileName;
+            entry.FileDesc = uFile.FileDesc;
+            return entry;
+        }
+
+        /// <summary>
+        /// Adds an entry to the panel's playlist of the layout; the devices showing that layout are told of the change.
+        /// </summary>
+        private UserPlayListsEntity AddToPlayList(String User_ID, String Layout_ID, String Panel_No, String playType, String Seq, String Interval, int? recent, int? rssID, int? fileID)
+        {
+            PlayList playList = new PlayList();
+            playList.USR_LOT_ID = int.Parse(Layout_ID);
+            playList.PanelNo = int.Parse(Panel_No);
+            playList.PlayType = playType;
+            playList.Seq = ParseNumber(Seq);
+            playList.Interval = ParseNumber(Interval);
+            playList.Recent = recent;
+            playList.RSS_ID = rssID;
+            playList.FIL_ID = fileID;
+            playList.Deleted = "N";
+            playList.LastUpdate = DateTime.Now;
+            playList = InsertPlayList(playList);
+            PlayListChanged(playList.USR_LOT_ID, playList.LastUpdate.Value);
+            return new UserPlayListsEntity()
+            {
+                ID = playList.ID,
+                USR_ID = int.Parse(User_ID),
+                USR_LOT_ID = playList.USR_LOT_ID,
+                PanelNo = playList.PanelNo,
+                PlayType = playList.PlayType,
+                Seq = playList.Seq,
+                Interval = playList.Interval,
+                Recent = playList.Recent,
+                RSS_ID = playList.RSS_ID,
+                FIL_ID = playList.FIL_ID,
+                LastUpdate = playList.LastUpdate
+            };
+        }
+
+        private static void PlayListChanged(int layoutID, DateTime changed)
+        {
+            using (CalsatixEntities calsaTixContext = new CalsatixEntities())
+            {
+                var devices = (from lotDev in calsaTixContext.User_Layout_Devices
+                               where lotDev.USR_LOT_ID == layoutID && (lotDev.Deleted == null || lotDev.Deleted == "N")
+                               select lotDev.User_Devices).Distinct().ToList();
+                foreach (User_Devices device in devices)
+                {
+                    device.LastChangedDate = changed;
+                    device.PlayListChangedDate = changed;
+                    DAL.Update(device, "User_Devices");
+                }
+            }
+        }
+
         [WebGet(UriTemplate = "SelectAllRSS()", ResponseFormat = WebMessageFormat.Json, RequestFormat = WebMessageFormat.Json)]
         [OperationContract]
         public List<RSSEntity> SelectAllRSS()
