@@ -44,11 +44,11 @@ public class Email
         message.IsBodyHtml = true;
         message.Priority = MailPriority.High;
         SmtpClient smtp = new SmtpClient();
-        smtp.Host = "smtp.gmail.com";
-        smtp.Port = 587;
+        smtp.Host = System.Configuration.ConfigurationManager.AppSettings["SmtpHost"];
+        smtp.Port = int.Parse(System.Configuration.ConfigurationManager.AppSettings["SmtpPort"]);
         smtp.Credentials = new System.Net.NetworkCredential("signage.sender@mail.example", "<SMTP_PASSWORD>");
         smtp.DeliveryMethod = System.Net.Mail.SmtpDeliveryMethod.Network;
-        smtp.EnableSsl = true;
+        smtp.EnableSsl = bool.Parse(System.Configuration.ConfigurationManager.AppSettings["SmtpEnableSsl"]);
         try
         {
             smtp.Send(message);

@@ -307,8 +307,8 @@ namespace CalsaTix.BIZ.Component
 
                 s.Credentials = CredentialCache.DefaultNetworkCredentials;
                 s.DeliveryMethod = SmtpDeliveryMethod.Network;
-                s.Port = 25;
-                s.Host = "relay-hosting.secureserver.net";
+                s.Port = int.Parse(System.Configuration.ConfigurationManager.AppSettings["SmtpPort"]);
+                s.Host = System.Configuration.ConfigurationManager.AppSettings["SmtpHost"];
                 mail.IsBodyHtml = false;
                 mail.Body = body;
                 s.Send(mail);

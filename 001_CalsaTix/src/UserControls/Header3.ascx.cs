@@ -37,7 +37,7 @@ namespace CalsaTix.UserControls
                                 HF_Culture.Value = UserEntity_.Culture;
                                 string json_data2 = Helper.Getjsondata(WebServiceUrl + "UserDevicesFinder/DoesUserHasLiscense?USR_ID=" + UserEntity_.USR_ID.ToString() + "&today=" + System.DateTime.Now.ToString("dd/MM/yyyy"));
 
-                                if (json_data2 != "") Response.Redirect("~/UserLayouts.aspx", false);
+                                if (json_data2 != "\"\"") Response.Redirect("~/UserLayouts.aspx", false);
                                 else Response.Redirect("~/Security/License.aspx", false);
                                 lnk_SignOut.Visible = true;
                                 lnk_ChangePasswd.Visible = true;
@@ -77,7 +77,7 @@ namespace CalsaTix.UserControls
                     {
                         lnk_SignOut.Visible = true;
                         lnk_ChangePasswd.Visible = true;
-                        if (this.Page.UICulture == "Arabic")
+                        if (System.Threading.Thread.CurrentThread.CurrentUICulture.DisplayName == "Arabic")
                         {
                             lblUserName.Text = "مرحبا " + ((CalsaTix.Classes.Helper.UserEntity)Session["UserEntity"]).UserName;
                         }
@@ -104,7 +104,7 @@ namespace CalsaTix.UserControls
                 HF_Culture.Value = System.Threading.Thread.CurrentThread.CurrentUICulture.Name;
                 if (!IsPostBack)
                 {
-                    if (this.Page.UICulture == "Arabic")
+                    if (System.Threading.Thread.CurrentThread.CurrentUICulture.DisplayName == "Arabic")
                     {
                         HtmlLink CSSAr_ = new HtmlLink();
                         CSSAr_.Href = "../css/style_ar.css";

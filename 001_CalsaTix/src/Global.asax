@@ -1,0 +1,1 @@
+<%@ Application Inherits="CalsaTix.Global" Language="C#" %>

@@ -1,0 +1,2 @@
+<%@ Control Language="C#" AutoEventWireup="true" Inherits="CalsaTix.UserControls.Footer" %>
+<p>CalsaTix</p>
