@@ -1,10 +1,12 @@
 // Stand-in for the part of WCF's web HTTP dispatch that Mono 6.8 lacks (not Microsoft's code):
 // it selects the operation whose UriTemplate and HTTP method fit the request, also for templates
 // with text after a variable in one segment ("Add(A={A},B={B})"), binds the matched values to the
-// operation's parameters, and reads "text/json" bodies as JSON. The rest is Mono's own WCF.
+// operation's parameters, reads "text/json" bodies as JSON and answers a null result with an empty
+// body. The rest is Mono's own WCF.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
+using System.IO;
 using System.Linq;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
@@ -21,6 +23,11 @@ namespace WebHttpDispatch
         protected override WebHttpDispatchOperationSelector GetOperationSelector(ServiceEndpoint endpoint)
         {
             return new TemplateOperationSelector(endpoint);
+        }
+
+        protected override IDispatchMessageFormatter GetReplyDispatchFormatter(OperationDescription operationDescription, ServiceEndpoint endpoint)
+        {
+            return new NullReplyFormatter(base.GetReplyDispatchFormatter(operationDescription, endpoint));
         }
 
         protected override IDispatchMessageFormatter GetRequestDispatchFormatter(OperationDescription operationDescription, ServiceEndpoint endpoint)
@@ -130,6 +137,27 @@ namespace WebHttpDispatch
         public Message SerializeReply(MessageVersion messageVersion, object[] parameters, object result)
         {
             return bodyFormatter.SerializeReply(messageVersion, parameters, result);
+        }
+    }
+
+    /// <summary>Answers a null result with an empty body, as WCF does, where Mono writes "null".</summary>
+    class NullReplyFormatter : IDispatchMessageFormatter
+    {
+        readonly IDispatchMessageFormatter replyFormatter;
+
+        public NullReplyFormatter(IDispatchMessageFormatter replyFormatter)
+        {
+            this.replyFormatter = replyFormatter;
+        }
+
+        public void DeserializeRequest(Message message, object[] parameters)
+        {
+            replyFormatter.DeserializeRequest(message, parameters);
+        }
+
+        public Message SerializeReply(MessageVersion messageVersion, object[] parameters, object result)
+        {
+            return replyFormatter.SerializeReply(messageVersion, parameters, result ?? new MemoryStream());
         }
     }
 
