@@ -158,7 +158,7 @@ namespace CalsaTix.BIZ.Component
                         sched = (User_Layout_Schedules)DAL.Update(sched, "CalsatixEntities.User_Layout_Schedules");
 
                         //Update dos devices associados ao agendamento
-                        List<User_Devices> devices = context.User_Devices.Where(usrDev => usrDev.GRP_ID == vGRP_ID || (usrDev.GRP_ID == null && vGRP_ID == null)).ToList();
+                        List<User_Devices> devices = context.User_Devices.Where(usrDev => (usrDev.GRP_ID == vGRP_ID || (usrDev.GRP_ID == null && vGRP_ID == null)) && usrDev.USR_ID == vUsrId).ToList();
                         foreach (User_Devices dev in devices)
                         {
                             

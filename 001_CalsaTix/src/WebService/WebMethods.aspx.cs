@@ -912,6 +912,7 @@ namespace CalsaTix.WebService
                     if (plst[0].FIL_ID != null) pst += ",\"FIL_ID\":\"" + plst[0].FIL_ID + "\"";
                     if (plst[0].FileDesc != null) pst += ",\"FileDesc\":\"" + plst[0].FileDesc + "\"";
                     if (plst[0].Interval != null) pst += ",\"Interval\":" + plst[0].Interval;
+                    pst += "}";
 
                     string retVal1 = Helper.GetjsondataPOST(WebServiceUrl + "UserDevicesFinder/InsertNotification", pst);
 
