@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Starts the whole of CalsaTix on this machine and stops it all on Ctrl+C (or a TERM signal):
 # the SMTP server that records every mail (Python's smtpd, log in run/smtp.log), the service
-# host, fastcgi-mono-server4 and nginx. Creates the database from the schema script if missing.
+# host, fastcgi-mono-server4 and nginx. Creates the databases from their schema scripts if missing.
 set -e
 cd "$(dirname "$0")"
 ROOT=$PWD
@@ -9,8 +9,9 @@ SERVICES=002_CalsaTixBIZComponent/bin/Debug/net48
 export MONO_IOMAP=all
 [ -f "$SERVICES/CalsaTix.BIZ.Component.exe" ] || dotnet build CalsaTix.sln
 mkdir -p run 001_CalsaTix/src/App_Data
-[ -f "$SERVICES/calsatix.db" ] || python3 -c 'import sqlite3, sys; sqlite3.connect(sys.argv[1]).executescript(open(sys.argv[2]).read())' \
-    "$SERVICES/calsatix.db" 003_CalsaTixBIZEntity/src/CalsatixModel.sqlite.sql
+create() { [ -s "$1" ] || python3 -c 'import sqlite3, sys; sqlite3.connect(sys.argv[1]).executescript(open(sys.argv[2]).read())' "$1" "$2"; }
+create "$SERVICES/calsatix.db" 003_CalsaTixBIZEntity/src/CalsatixModel.sqlite.sql
+create 001_CalsaTix/src/App_Data/aspnetdb.sqlite 001_CalsaTix/aspnetdb.sqlite.sql
 pids=()
 trap 'kill "${pids[@]}" 2>/dev/null; wait' EXIT
 trap 'exit 0' INT TERM
