@@ -225,28 +225,28 @@ namespace CalsaTix.BIZ.Component
         [WebGet(UriTemplate = "AddRSS(Seq={Seq},RSS_ID={RSS_ID},Recent={Recent},Layout_ID={Layout_ID},Panel_No={Panel_No},User_ID={User_ID},Interval={Interval})", ResponseFormat = WebMessageFormat.Json, RequestFormat = WebMessageFormat.Json)]
         public UserPlayListsEntity AddRSS(String Seq, String RSS_ID, String Recent, String Layout_ID, String Panel_No, String User_ID, String Interval)
         {
-            return AddToPlayList(User_ID, Layout_ID, Panel_No, "R", Seq, Interval, int.Parse(Recent), int.Parse(RSS_ID), null);
+            return AddToPlayList(int.Parse(User_ID), int.Parse(Layout_ID), int.Parse(Panel_No), "R", ParseNumber(Seq), ParseNumber(Interval), int.Parse(Recent), int.Parse(RSS_ID), null);
         }
 
         [OperationContract]
         [WebGet(UriTemplate = "AddImage(Seq={Seq},Layout_ID={Layout_ID},Panel_No={Panel_No},User_ID={User_ID},File_ID={File_ID},Interval={Interval})", ResponseFormat = WebMessageFormat.Json, RequestFormat = WebMessageFormat.Json)]
         public UserPlayListsEntity AddImage(String Seq, String Layout_ID, String Panel_No, String User_ID, String File_ID, String Interval)
         {
-            return AddToPlayList(User_ID, Layout_ID, Panel_No, "I", Seq, Interval, null, null, int.Parse(File_ID));
+            return AddToPlayList(int.Parse(User_ID), int.Parse(Layout_ID), int.Parse(Panel_No), "I", ParseNumber(Seq), ParseNumber(Interval), null, null, int.Parse(File_ID));
         }
 
         [OperationContract]
         [WebGet(UriTemplate = "AddLink(Seq={Seq},Layout_ID={Layout_ID},Panel_No={Panel_No},User_ID={User_ID},File_ID={File_ID},Interval={Interval})", ResponseFormat = WebMessageFormat.Json, RequestFormat = WebMessageFormat.Json)]
         public UserPlayListsEntity AddLink(String Seq, String Layout_ID, String Panel_No, String User_ID, String File_ID, String Interval)
         {
-            return AddToPlayList(User_ID, Layout_ID, Panel_No, "H", Seq, Interval, null, null, int.Parse(File_ID));
+            return AddToPlayList(int.Parse(User_ID), int.Parse(Layout_ID), int.Parse(Panel_No), "H", ParseNumber(Seq), ParseNumber(Interval), null, null, int.Parse(File_ID));
         }
 
         [OperationContract]
         [WebGet(UriTemplate = "AddVideo(Seq={Seq},Layout_ID={Layout_ID},Panel_No={Panel_No},User_ID={User_ID},File_ID={File_ID})", ResponseFormat = WebMessageFormat.Json, RequestFormat = WebMessageFormat.Json)]
         public UserPlayListsEntity AddVideo(String Seq, String Layout_ID, String Panel_No, String User_ID, String File_ID)
         {
-            return AddToPlayList(User_ID, Layout_ID, Panel_No, "V", Seq, null, null, null, int.Parse(File_ID));
+            return AddToPlayList(int.Parse(User_ID), int.Parse(Layout_ID), int.Parse(Panel_No), "V", ParseNumber(Seq), null, null, null, int.Parse(File_ID));
         }
 
         [OperationContract]
@@ -336,8 +336,8 @@ namespace CalsaTix.BIZ.Component
             uFile.USR_ID = playlist.USR_ID;
             uFile.Deleted = "N";
             uFile = (User_Files)DAL.Insert(uFile, "CalsatixEntities.User_Files");
-            UserPlayListsEntity entry = AddToPlayList(playlist.USR_ID.ToString(), playlist.USR_LOT_ID.ToString(), playlist.PanelNo.ToString(), fileType,
-                                                      playlist.Seq.ToString(), playlist.Interval.ToString(), null, null, uFile.ID);
+            UserPlayListsEntity entry = AddToPlayList(playlist.USR_ID.Value, playlist.USR_LOT_ID.Value, playlist.PanelNo.Value, fileType,
+                                                      playlist.Seq, playlist.Interval, null, null, uFile.ID);
             entry.FileName = uFile.FileName;
             entry.FileDesc = uFile.FileDesc;
             return entry;
@@ -346,14 +346,14 @@ namespace CalsaTix.BIZ.Component
         /// <summary>
         /// Adds an entry to the panel's playlist of the layout; the devices showing that layout are told of the change.
         /// </summary>
-        private UserPlayListsEntity AddToPlayList(String User_ID, String Layout_ID, String Panel_No, String playType, String Seq, String Interval, int? recent, int? rssID, int? fileID)
+        private UserPlayListsEntity AddToPlayList(int userID, int layoutID, int panelNo, String playType, int? seq, int? interval, int? recent, int? rssID, int? fileID)
         {
             PlayList playList = new PlayList();
-            playList.USR_LOT_ID = int.Parse(Layout_ID);
-            playList.PanelNo = int.Parse(Panel_No);
+            playList.USR_LOT_ID = layoutID;
+            playList.PanelNo = panelNo;
             playList.PlayType = playType;
-            playList.Seq = ParseNumber(Seq);
-            playList.Interval = ParseNumber(Interval);
+            playList.Seq = seq;
+            playList.Interval = interval;
             playList.Recent = recent;
             playList.RSS_ID = rssID;
             playList.FIL_ID = fileID;
@@ -364,7 +364,7 @@ namespace CalsaTix.BIZ.Component
             return new UserPlayListsEntity()
             {
                 ID = playList.ID,
-                USR_ID = int.Parse(User_ID),
+                USR_ID = userID,
                 USR_LOT_ID = playList.USR_LOT_ID,
                 PanelNo = playList.PanelNo,
                 PlayType = playList.PlayType,
