@@ -97,7 +97,7 @@ def registered(licence=None):
 
 
 class SiteTests(unittest.TestCase):
-    """PLAN.md jobs 1-7."""
+    """The pages: sign-in and sign-out, mail, language, links and the membership pages."""
 
     def test_pages_without_a_session_go_to_sign_in(self):
         browser = Browser()
@@ -111,6 +111,9 @@ class SiteTests(unittest.TestCase):
         _, licensed, _ = registered(new_licence())
         _, unlicensed, _ = registered()
         browser = Browser()
+        button = browser.get(SIGN_IN)[2]  # a browser's Sign in asks ValidateLogin first; these tests post behind it
+        self.assertIn('onclick="return ValidateLogin(this.form);"', button)
+        self.assertIn("'/WebService/WebMethods.aspx/ValidateLogin'", button)
         self.assertEqual('/UserLayouts.aspx', browser.sign_in(licensed, 'pw')[1])
         page = browser.get('/UserLayouts.aspx')[2]
         self.assertIn('Welcome ' + licensed, page)
@@ -183,7 +186,7 @@ class SiteTests(unittest.TestCase):
 
 
 class PageMethodTests(unittest.TestCase):
-    """PLAN.md jobs 8-16: the page methods, from a signed-in session through the services to the database."""
+    """The page methods, from a signed-in session through the services to the database."""
 
     def test_accounts(self):
         browser, name, user = registered()
