@@ -57,9 +57,9 @@ namespace CalsaTix.BIZ.Component
             {
                 List<UserDevicesEntity> devices = SelectDevices(ctx.User_Devices.Where(dev => dev.USR_ID == vUSR_ID && dev.LCN_ID == vLCN_ID
                                                                 && (dev.GRP_ID == vGRP_ID || (dev.GRP_ID == null && vGRP_ID == null))));
-                // A device is online while it has checked in within two of its check-in intervals.
+                // A device is online while it has checked in within two of its check-in intervals (CheckCode's rule: 0 or none is 60 s).
                 foreach (var device in devices)
-                    device.Status = device.LastSyncDate != null && device.LastSyncDate.Value.AddSeconds(2 * (device.BG_Interval ?? 60)) >= vToday
+                    device.Status = device.LastSyncDate != null && device.LastSyncDate.Value.AddSeconds(2 * ((device.BG_Interval ?? 0) != 0 ? device.BG_Interval.Value : 60)) >= vToday
                                     ? "Online" : "Offline";
                 return devices;
             }

@@ -159,6 +159,7 @@ namespace CalsaTix.Tests
             List<User_Devices> devices = Devices(user);
             services.Get("UserDevicesFinder/SaveDeviceGroup(USR_ID=" + user.USR_ID + ",GRP_ID=" + group + ",DEV_ID=" + devices[0].ID + ")");
             string schedule = PostSchedule("{\"LOT_ID\":" + layout + ",\"SCD_Name\":\"Front only\",\"GRP_ID\":" + group + "}");
+            Helper.GetjsondataPOST(services.Url + "UserDevicesFinder/UpdateDevice", "{\"ID\":" + devices[0].ID + ",\"BG_Interval\":0}");
             services.Get("DevicesFinder/CheckCode(DevData=abc-Main,Code=" + devices[0].GeneratedCode + "," + Now + ",InternalFreeSpace=1G,ExternalFreeSpace=2G)");
             string query = "UserDevicesFinder/GetUserDevices(USR_ID=" + user.USR_ID + ",LCN_ID=" + user.LCN_ID + ",today=" + DateTime.Now.Ticks + ",GRP_ID=";
 
