@@ -1,8 +1,8 @@
 // Stand-in for the part of WCF's web HTTP dispatch that Mono 6.8 lacks (not Microsoft's code):
 // it selects the operation whose UriTemplate and HTTP method fit the request, also for templates
 // with text after a variable in one segment ("Add(A={A},B={B})"), binds the matched values to the
-// operation's parameters, reads "text/json" bodies as JSON and answers a null result with an empty
-// body. The rest is Mono's own WCF.
+// operation's parameters, also from a wrapped JSON body ({"Name":value,...}), reads "text/json"
+// bodies as JSON and answers a null result with an empty body. The rest is Mono's own WCF.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -14,6 +14,7 @@ using System.ServiceModel.Dispatcher;
 using System.ServiceModel.Web;
 using System.Text.RegularExpressions;
 using System.Web;
+using System.Xml;
 
 namespace WebHttpDispatch
 {
@@ -104,7 +105,7 @@ namespace WebHttpDispatch
         }
     }
 
-    /// <summary>Binds address variables to parameters; requests with a body go to Mono's formatter.</summary>
+    /// <summary>Binds address variables and wrapped body members to parameters; other bodies go to Mono's formatter.</summary>
     class TemplateRequestFormatter : IDispatchMessageFormatter
     {
         readonly OperationTemplate template;
@@ -112,6 +113,7 @@ namespace WebHttpDispatch
         readonly QueryStringConverter converter;
         readonly IDispatchMessageFormatter bodyFormatter;
         readonly MessagePartDescriptionCollection parts;
+        readonly bool wrapped;
 
         public TemplateRequestFormatter(OperationDescription operation, ServiceEndpoint endpoint, QueryStringConverter converter, IDispatchMessageFormatter bodyFormatter)
         {
@@ -120,6 +122,8 @@ namespace WebHttpDispatch
             this.converter = converter;
             this.bodyFormatter = bodyFormatter;
             parts = operation.Messages.First(m => m.Direction == MessageDirection.Input).Body.Parts;
+            WebInvokeAttribute invoke = operation.Behaviors.Find<WebInvokeAttribute>();
+            wrapped = invoke != null && (invoke.BodyStyle == WebMessageBodyStyle.WrappedRequest || invoke.BodyStyle == WebMessageBodyStyle.Wrapped);
         }
 
         public void DeserializeRequest(Message message, object[] parameters)
@@ -127,8 +131,16 @@ namespace WebHttpDispatch
             NameValueCollection bound = template.Match(baseAddress, message.Headers.To);
             if (parts.Any(p => !bound.AllKeys.Contains(p.Name, StringComparer.OrdinalIgnoreCase)))
             {
-                bodyFormatter.DeserializeRequest(message, parameters);
-                return;
+                if (!wrapped)
+                {
+                    bodyFormatter.DeserializeRequest(message, parameters);
+                    return;
+                }
+                // Mono's formatter fails on wrapped JSON; it reads as <root><Name>value</Name>...</root>.
+                XmlDictionaryReader reader = message.GetReaderAtBodyContents();
+                reader.ReadStartElement();
+                while (reader.IsStartElement())
+                    bound[reader.LocalName] = reader.ReadElementContentAsString();
             }
             for (int i = 0; i < parameters.Length; i++)
                 parameters[i] = bound[parts[i].Name] == null ? null : converter.ConvertStringToValue(bound[parts[i].Name], parts[i].Type);
