@@ -25,7 +25,7 @@ namespace CalsaTix.BIZ.Component
     public class SecurityFinder : DAL
     {
         [OperationContract]
-        [WebGet(UriTemplate = "ValidateLogin(UserName={UserName},Password={Password})",
+        [WebInvoke(Method = "POST", UriTemplate = "ValidateLogin", BodyStyle = WebMessageBodyStyle.WrappedRequest,
          ResponseFormat = WebMessageFormat.Json, RequestFormat = WebMessageFormat.Json)]
         public int ValidateLogin(string UserName, string Password)
         {
@@ -55,7 +55,7 @@ namespace CalsaTix.BIZ.Component
 
 
         [OperationContract]
-        [WebGet(UriTemplate = "SelectUserByName(UserName={UserName},Password={Password})",
+        [WebInvoke(Method = "POST", UriTemplate = "SelectUserByName", BodyStyle = WebMessageBodyStyle.WrappedRequest,
          ResponseFormat = WebMessageFormat.Json, RequestFormat = WebMessageFormat.Json)]
         public UserEntity SelectUserByName(string UserName, string Password)
         {
@@ -130,7 +130,7 @@ namespace CalsaTix.BIZ.Component
 
 
         [OperationContract]
-        [WebGet(UriTemplate = "RegisterUser?UserName={UserName}&Password={Password}&Email={Email}",
+        [WebInvoke(Method = "POST", UriTemplate = "RegisterUser", BodyStyle = WebMessageBodyStyle.WrappedRequest,
                  ResponseFormat = WebMessageFormat.Json, RequestFormat = WebMessageFormat.Json)]
         public UserEntity RegisterUser(string UserName, string Password, string Email)
         {
@@ -173,7 +173,7 @@ namespace CalsaTix.BIZ.Component
 
 
         [OperationContract]
-        [WebGet(UriTemplate = "ChangePassword(NewPassword={NewPassword},User_ID={User_ID},OldPassword={OldPassword})",
+        [WebInvoke(Method = "POST", UriTemplate = "ChangePassword", BodyStyle = WebMessageBodyStyle.WrappedRequest,
           ResponseFormat = WebMessageFormat.Json, RequestFormat = WebMessageFormat.Json)]
         public UserEntity ChangePassword(string NewPassword, string User_ID, string OldPassword)
         {

@@ -94,7 +94,7 @@ namespace CalsaTix.Tests
 
             Assert.Equal("0", services.Get("SecurityFinder/AddUserDevices(Licence_Key=bm90IGEga2V5,User_ID=" + user.USR_ID + ")"));
             Assert.Single(Devices(user));
-            Assert.Equal("-1", services.Get("SecurityFinder/ValidateLogin(UserName=" + user.UserName + ",Password=pw)"));
+            Assert.Equal("-1", Helper.GetjsondataPOST(services.Url + "SecurityFinder/ValidateLogin", "{\"UserName\":\"" + user.UserName + "\",\"Password\":\"pw\"}"));
         }
 
         [Fact]
@@ -186,12 +186,13 @@ namespace CalsaTix.Tests
         {
             UserEntity user = services.NewLicensedUser(1, 1);
 
-            UserEntity found = services.Get<UserEntity>("SecurityFinder/SelectUserByName(UserName=" + user.UserName + ",Password=pw)");
+            string signIn = services.Url + "SecurityFinder/SelectUserByName", body = "{\"UserName\":\"" + user.UserName + "\",\"Password\":";
+            UserEntity found = Helper.Deserialise<UserEntity>(Helper.GetjsondataPOST(signIn, body + "\"pw\"}"));
 
             Assert.Equal(user.USR_ID, found.USR_ID);
             Assert.Equal(user.Email, found.Email);
             Assert.Equal(user.LCN_ID, found.LCN_ID);
-            Assert.Equal("", services.Get("SecurityFinder/SelectUserByName(UserName=" + user.UserName + ",Password=wrong)"));
+            Assert.Equal("", Helper.GetjsondataPOST(signIn, body + "\"wrong\"}"));
         }
     }
 }

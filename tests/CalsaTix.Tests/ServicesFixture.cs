@@ -73,7 +73,7 @@ namespace CalsaTix.Tests
         public UserEntity NewUser()
         {
             string name = "user" + Interlocked.Increment(ref users) + "x" + DateTime.Now.Ticks;
-            return Get<UserEntity>("SecurityFinder/RegisterUser?UserName=" + name + "&Password=pw&Email=" + name + "%40mail.test");
+            return Helper.Deserialise<UserEntity>(Helper.GetjsondataPOST(Url + "SecurityFinder/RegisterUser", "{\"UserName\":\"" + name + "\",\"Password\":\"pw\",\"Email\":\"" + name + "@mail.test\"}"));
         }
 
         /// <summary>A new user holding a new licence of that many devices and layouts, with its devices.</summary>

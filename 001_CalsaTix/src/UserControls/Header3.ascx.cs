@@ -6,6 +6,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
+using System.Web.Script.Serialization;
 using CalsaTix.Classes;
 
 namespace CalsaTix.UserControls
@@ -27,7 +28,7 @@ namespace CalsaTix.UserControls
 
                         if (userName != null && password != null)
                         {
-                            string json_data = Helper.Getjsondata(WebServiceUrl + "SecurityFinder/SelectUserByName(UserName=" + EncodeKeyValue(userName) + ",Password=" + EncodeKeyValue(password) + ")");
+                            string json_data = Helper.GetjsondataPOST(WebServiceUrl + "SecurityFinder/SelectUserByName", new JavaScriptSerializer().Serialize(new { UserName = userName, Password = password }));
 
                             if (json_data != "")
                             {

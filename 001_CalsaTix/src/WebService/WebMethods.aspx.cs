@@ -37,7 +37,7 @@ namespace CalsaTix.WebService
              
                 WebServiceUrl = ConfigurationManager.AppSettings["WebServiceUrl"].ToString();
                 UserEntity selectedUser = new UserEntity();
-                RetVal = Helper.Getjsondata(WebServiceUrl + "SecurityFinder/RegisterUser?UserName=" + User_Name + "&Password=" + Password + "&Email=" + Email);
+                RetVal = Helper.GetjsondataPOST(WebServiceUrl + "SecurityFinder/RegisterUser", new JavaScriptSerializer().Serialize(new { UserName = User_Name, Password = Password, Email = Email }));
                 if (RetVal != "")
                 {
                     selectedUser = Helper.Deserialise<UserEntity>(RetVal);
@@ -64,7 +64,7 @@ namespace CalsaTix.WebService
                 if (HttpContext.Current.Session["UserEntity"] != null)
                 {
                     int User_ID = ((UserEntity)HttpContext.Current.Session["UserEntity"]).USR_ID.Value;
-                    RetVal = Helper.Getjsondata(WebServiceUrl + "SecurityFinder/ChangePassword(NewPassword=" + NewPassword + ",User_ID=" + User_ID + ",OldPassword=" + OldPassword + ")");
+                    RetVal = Helper.GetjsondataPOST(WebServiceUrl + "SecurityFinder/ChangePassword", new JavaScriptSerializer().Serialize(new { NewPassword = NewPassword, User_ID = User_ID, OldPassword = OldPassword }));
                     if (RetVal != "")
                     {
                         selectedUser = Helper.Deserialise<UserEntity>(RetVal);
@@ -217,7 +217,7 @@ namespace CalsaTix.WebService
             {
              
                 WebServiceUrl = ConfigurationManager.AppSettings["WebServiceUrl"].ToString();
-                string retVal = Helper.Getjsondata(WebServiceUrl + "SecurityFinder/ValidateLogin(UserName=" + UserName + ",Password=" + Password + ")");
+                string retVal = Helper.GetjsondataPOST(WebServiceUrl + "SecurityFinder/ValidateLogin", new JavaScriptSerializer().Serialize(new { UserName = UserName, Password = Password }));
                 return retVal;
             }
             catch (Exception ex) 
