@@ -46,7 +46,7 @@ public class Email
         SmtpClient smtp = new SmtpClient();
         smtp.Host = System.Configuration.ConfigurationManager.AppSettings["SmtpHost"];
         smtp.Port = int.Parse(System.Configuration.ConfigurationManager.AppSettings["SmtpPort"]);
-        smtp.Credentials = new System.Net.NetworkCredential("signage.sender@mail.example", "<SMTP_PASSWORD>");
+        smtp.Credentials = new System.Net.NetworkCredential(System.Configuration.ConfigurationManager.AppSettings["SmtpUserName"], System.Configuration.ConfigurationManager.AppSettings["SmtpPassword"]);
         smtp.DeliveryMethod = System.Net.Mail.SmtpDeliveryMethod.Network;
         smtp.EnableSsl = bool.Parse(System.Configuration.ConfigurationManager.AppSettings["SmtpEnableSsl"]);
         try
@@ -62,6 +62,11 @@ public class Email
         catch (Exception)
         {
             return false;
+        }
+        finally
+        {
+            message.Dispose();
+            smtp.Dispose();
         }
     }     
 }

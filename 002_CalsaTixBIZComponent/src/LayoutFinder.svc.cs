@@ -247,18 +247,20 @@ namespace CalsaTix.BIZ.Component
         /// Operation Contract for deleting layout
         /// </summary>
         /// <param name="LayoutID">Selected Layout</param>
+        /// <param name="User_ID">User Id, the layout's owner</param>
         /// <returns>"1" on success, null on failure</returns>
         [OperationContract]
-        [WebGet(UriTemplate = "DeleteLayout(LayoutID={LayoutID})", ResponseFormat = WebMessageFormat.Json, RequestFormat = WebMessageFormat.Json)]
-        public string DeleteLayout(string LayoutID)
+        [WebGet(UriTemplate = "DeleteLayout(LayoutID={LayoutID},User_ID={User_ID})", ResponseFormat = WebMessageFormat.Json, RequestFormat = WebMessageFormat.Json)]
+        public string DeleteLayout(string LayoutID, string User_ID)
         {
             try
             {
                 int vLayoutID = int.Parse(LayoutID);
+                int vUser_ID = int.Parse(User_ID);
                 using (var contxt = new CalsatixEntities())
                 {
                     User_Layouts lot = (from uLot in contxt.User_Layouts
-                                        where uLot.ID == vLayoutID
+                                        where uLot.ID == vLayoutID && uLot.USR_ID == vUser_ID
                                         select uLot).FirstOrDefault();
                     if (lot != null)
                     {

@@ -27,7 +27,7 @@ namespace CalsaTix.BIZ.Component
                 using (CalsatixEntities context = new CalsatixEntities())
                 {
                     var entities = (from x in context.User_Layouts.Join(context.User_Layout_Schedules, usr_lot => usr_lot.ID, sched => sched.USR_LOT_ID, (usr_lot, sched) => new { usr_lot, sched })
-                                    where x.usr_lot.USR_ID == vUSR_ID && x.usr_lot.LayoutType == LOT_Type
+                                    where x.usr_lot.USR_ID == vUSR_ID && x.usr_lot.LayoutType == LOT_Type && (x.sched.Deleted == null || x.sched.Deleted == "N")
                                     select new scheduleEntity
                                     {
                                         SCD_ID = x.sched.ID,
@@ -76,7 +76,7 @@ namespace CalsaTix.BIZ.Component
                 using (CalsatixEntities context = new CalsatixEntities())
                 {
                     var entities = (from x in context.User_Layouts.Join(context.User_Layout_Schedules, usr_lot => usr_lot.ID, sched => sched.USR_LOT_ID, (usr_lot, sched) => new { usr_lot, sched })
-                                    where x.usr_lot.USR_ID == vUSR_ID && x.sched.ID == vSCD_ID
+                                    where x.usr_lot.USR_ID == vUSR_ID && x.sched.ID == vSCD_ID && (x.sched.Deleted == null || x.sched.Deleted == "N")
                                     select new scheduleEntity
                                     {
                                         SCD_ID = x.sched.ID,
@@ -100,9 +100,9 @@ namespace CalsaTix.BIZ.Component
                     schedule = entities;
 
                     if (schedule.Start_Time != null)
-                        schedule.Start_Time_String = schedule.Start_Time.Value.ToString("dd/MM/yyyy hh:mm tt");
+                        schedule.Start_Time_String = schedule.Start_Time.Value.ToString("dd/MM/yyyy hh:mm tt", CultureInfo.InvariantCulture);
                     if (schedule.End_Time != null)
-                        schedule.End_Time_String = schedule.End_Time.Value.ToString("dd/MM/yyyy hh:mm tt");
+                        schedule.End_Time_String = schedule.End_Time.Value.ToString("dd/MM/yyyy hh:mm tt", CultureInfo.InvariantCulture);
                     return schedule;
                 }
 
@@ -134,10 +134,10 @@ namespace CalsaTix.BIZ.Component
                     {
                         int? old_USR_LOT_ID = null;
 
-                        sched = context.User_Layout_Schedules.Where(s => s.ID == schedule.SCD_ID).FirstOrDefault();
+                        sched = context.User_Layout_Schedules.Where(s => s.ID == schedule.SCD_ID && s.User_Layouts.USR_ID == schedule.USR_ID).FirstOrDefault();
 
-                        sched.FromDate = schedule.From_Date_String == null ? null : (DateTime?)DateTime.ParseExact(schedule.From_Date_String, "dd/MM/yyyy", null);
-                        sched.ToDate = schedule.To_Date_String == null ? null : (DateTime?)DateTime.ParseExact(schedule.To_Date_String, "dd/MM/yyyy", null);
+                        sched.FromDate = schedule.From_Date_String == null ? null : (DateTime?)DateTime.ParseExact(schedule.From_Date_String, "dd/MM/yyyy", CultureInfo.InvariantCulture);
+                        sched.ToDate = schedule.To_Date_String == null ? null : (DateTime?)DateTime.ParseExact(schedule.To_Date_String, "dd/MM/yyyy", CultureInfo.InvariantCulture);
                         sched.StartTime = schedule.Start_Time_String == null ? null : (DateTime?)DateTime.ParseExact(schedule.Start_Time_String, "dd/MM/yyyy hh:mm tt", CultureInfo.InvariantCulture);
                         sched.EndTime = schedule.End_Time_String == null ? null : (DateTime?)DateTime.ParseExact(schedule.End_Time_String, "dd/MM/yyyy hh:mm tt", CultureInfo.InvariantCulture);
 
@@ -169,6 +169,13 @@ namespace CalsaTix.BIZ.Component
                             //Termina a alteração do User_Device
 
                             User_Layout_Devices usr_LOT_Dev = context.User_Layout_Devices.FirstOrDefault(usrLayoutDev => (usrLayoutDev.USR_LOT_ID == old_USR_LOT_ID) && usrLayoutDev.USR_DEV_ID == dev.ID && usrLayoutDev.SDL_ID == schedule.SCD_ID);
+                            if (usr_LOT_Dev == null)
+                            {
+                                // A device of the schedule's group that has no link to it yet gets one.
+                                usr_LOT_Dev = new User_Layout_Devices { SDL_ID = sched.ID, USR_DEV_ID = dev.ID, USR_LOT_ID = schedule.LOT_ID.Value, LastUpdate = lastUpdate };
+                                DAL.Insert(usr_LOT_Dev, "CalsatixEntities.User_Layout_Devices");
+                                continue;
+                            }
                             usr_LOT_Dev.USR_LOT_ID = schedule.LOT_ID.Value;
                             usr_LOT_Dev.LastUpdate = lastUpdate;
                             DAL.Update(usr_LOT_Dev, "CalsatixEntities.User_Layout_Devices");
@@ -176,8 +183,8 @@ namespace CalsaTix.BIZ.Component
                     }
                     else
                     {
-                        sched.FromDate = schedule.From_Date_String == null ? null : (DateTime?)DateTime.ParseExact(schedule.From_Date_String, "dd/MM/yyyy", null);
-                        sched.ToDate = schedule.To_Date_String == null ? null : (DateTime?)DateTime.ParseExact(schedule.To_Date_String, "dd/MM/yyyy", null);
+                        sched.FromDate = schedule.From_Date_String == null ? null : (DateTime?)DateTime.ParseExact(schedule.From_Date_String, "dd/MM/yyyy", CultureInfo.InvariantCulture);
+                        sched.ToDate = schedule.To_Date_String == null ? null : (DateTime?)DateTime.ParseExact(schedule.To_Date_String, "dd/MM/yyyy", CultureInfo.InvariantCulture);
                         sched.StartTime = schedule.Start_Time_String == null ? null : (DateTime?)DateTime.ParseExact(schedule.Start_Time_String, "dd/MM/yyyy hh:mm tt", CultureInfo.InvariantCulture);
                         sched.EndTime = schedule.End_Time_String == null ? null : (DateTime?)DateTime.ParseExact(schedule.End_Time_String, "dd/MM/yyyy hh:mm tt", CultureInfo.InvariantCulture);
 
@@ -223,18 +230,19 @@ namespace CalsaTix.BIZ.Component
 
 
         [OperationContract]
-        [WebGet(UriTemplate = "DeleteRule(SCD_ID={SCD_ID})", ResponseFormat = WebMessageFormat.Json, RequestFormat = WebMessageFormat.Json)]
-        public string DeleteRule(string SCD_ID)
+        [WebGet(UriTemplate = "DeleteRule(SCD_ID={SCD_ID},USR_ID={USR_ID})", ResponseFormat = WebMessageFormat.Json, RequestFormat = WebMessageFormat.Json)]
+        public string DeleteRule(string SCD_ID, string USR_ID)
         {
             try
             {
                 int vSCD_ID = int.Parse(SCD_ID);
+                int vUSR_ID = int.Parse(USR_ID);
                 DateTime lastUpdate = DateTime.Now;
                 using (CalsatixEntities context = new CalsatixEntities())
                 {
 
 
-                    User_Layout_Schedules uSch = context.User_Layout_Schedules.Where(s => s.ID == vSCD_ID).FirstOrDefault();
+                    User_Layout_Schedules uSch = context.User_Layout_Schedules.Where(s => s.ID == vSCD_ID && s.User_Layouts.USR_ID == vUSR_ID).FirstOrDefault();
                     if (uSch != null)
                     {
                         uSch.LastUpdate = lastUpdate;
@@ -306,9 +314,9 @@ namespace CalsaTix.BIZ.Component
                 foreach (scheduleEntity schedule in schedules)
                 {
                     if (schedule.Start_Time != null)
-                        schedule.Start_Time_String = schedule.Start_Time.Value.ToString("dd/MM/yyyy hh:mm tt");
+                        schedule.Start_Time_String = schedule.Start_Time.Value.ToString("dd/MM/yyyy hh:mm tt", CultureInfo.InvariantCulture);
                     if (schedule.End_Time != null)
-                        schedule.End_Time_String = schedule.End_Time.Value.ToString("dd/MM/yyyy hh:mm tt");
+                        schedule.End_Time_String = schedule.End_Time.Value.ToString("dd/MM/yyyy hh:mm tt", CultureInfo.InvariantCulture);
                 }
                 return schedules;
             }

@@ -298,6 +298,10 @@ namespace CalsaTix.BIZ.Component
             MailMessage mail = new MailMessage();
             try
             {
+                // Mail goes to the address of a user only, not to any address a caller names.
+                using (var context = new CalsatixEntities())
+                    if (!context.Users.Any(usr => usr.Email == to))
+                        throw new ArgumentException("No user has this address.", "to");
 
                 MailAddress from = new MailAddress("enquiries@mail.example", "Enquiries");
                 mail.From = from;
@@ -318,6 +322,11 @@ namespace CalsaTix.BIZ.Component
             catch (Exception ex)
             {
                 throw ex;
+            }
+            finally
+            {
+                mail.Dispose();
+                s.Dispose();
             }
         }
 

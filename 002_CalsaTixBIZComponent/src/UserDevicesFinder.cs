@@ -242,6 +242,7 @@ namespace CalsaTix.BIZ.Component
                                             join usrLot in ctx.User_Layouts
                                             on scd.USR_LOT_ID equals usrLot.ID
                                             where scd.GRP_ID == null &&
+                                                  (scd.Deleted == null || scd.Deleted == "N") &&
                                                   usrLot.USR_ID == vUSR_ID
                                             select scd;
 
@@ -343,6 +344,7 @@ namespace CalsaTix.BIZ.Component
                                              vGRP_ID == null
                                             ))
                                             && pair.uLot.USR_ID == vUSR_ID
+                                            && (pair.sch.Deleted == null || pair.sch.Deleted == "N")
                                     ).Select(pair => pair.sch).ToList();
 
                         foreach (var sch in schedules)

@@ -13,6 +13,10 @@ namespace CalsaTix.BIZ.Component
     [AspNetCompatibilityRequirements(RequirementsMode = AspNetCompatibilityRequirementsMode.Allowed)]
     public class UserFilesFinder : DAL
     {
+        /// <summary>The endings of the images and videos that may be uploaded; no other file is stored.</summary>
+        private static readonly String[] UploadExtensions = { ".jpg", ".jpeg", ".png", ".gif", ".bmp", ".tif", ".tiff", ".webp",
+                                                              ".mp4", ".m4v", ".mov", ".avi", ".wmv", ".mpg", ".mpeg", ".mkv", ".webm", ".flv", ".3gp" };
+
         [OperationContract]
         [WebInvoke(Method = "POST",
             UriTemplate = "UploadFile?fileType={fileType}&fileName={fileName}&USR_ID={USR_ID}&FileSize={FileSize}")]
@@ -21,6 +25,8 @@ namespace CalsaTix.BIZ.Component
             try
             {
                 String fName = DateTime.Now.Ticks.ToString() + fileName.Substring(fileName.LastIndexOf('.'));
+                if (!UploadExtensions.Contains(Path.GetExtension(fName).ToLowerInvariant()))
+                    return "0";
                 String target = String.Format("{0}\\img\\{1}", AppDomain.CurrentDomain.BaseDirectory, fName);
                 int u = int.Parse(USR_ID);
                 using (FileStream fs = new FileStream(target, FileMode.Create))
@@ -115,7 +121,8 @@ namespace CalsaTix.BIZ.Component
                         
                         String target = String.Format("{0}\\img\\{1}", AppDomain.CurrentDomain.BaseDirectory, uFile.FileName);
                         FileInfo file = new FileInfo(target);
-                        if (file.Exists)
+                        // Only a file in the img folder itself is deleted, whatever the stored name holds.
+                        if (file.Exists && file.DirectoryName == Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "img")))
                             file.Delete();
 
                         entity.ID = uFile.ID;
@@ -292,15 +299,16 @@ namespace CalsaTix.BIZ.Component
         }
 
         [OperationContract]
-        [WebGet(UriTemplate = "DeletePlayList(PlayListID={PlayListID})", ResponseFormat = WebMessageFormat.Json, RequestFormat = WebMessageFormat.Json)]
-        public string DeletePlayList(String PlayListID)
+        [WebGet(UriTemplate = "DeletePlayList(PlayListID={PlayListID},User_ID={User_ID})", ResponseFormat = WebMessageFormat.Json, RequestFormat = WebMessageFormat.Json)]
+        public string DeletePlayList(String PlayListID, String User_ID)
         {
             try
             {
                 int vPlayListID = int.Parse(PlayListID);
+                int vUser_ID = int.Parse(User_ID);
                 using (CalsatixEntities calsaTixContext = new CalsatixEntities())
                 {
-                    PlayList playList = calsaTixContext.PlayLists.Where(plst => plst.ID == vPlayListID).FirstOrDefault();
+                    PlayList playList = calsaTixContext.PlayLists.Where(plst => plst.ID == vPlayListID && plst.User_Layouts.USR_ID == vUser_ID).FirstOrDefault();
                     if (playList != null)
                     {
                         playList.Deleted = "Y";
@@ -436,7 +444,7 @@ namespace CalsaTix.BIZ.Component
                         {
                             FileName = uFiles.FileName,
                             FileDesc = uFiles.FileDesc,
-                            FileType = (uFiles.FileType.Trim() == "I" ? "Image" : (uFiles.FileType.Trim() == "V" ? "Video" : "Link")),
+                            FileType = (uFiles.FileType.Trim() == "I" ? "Image" : (uFiles.FileType.Trim() == "V" ? "Video" : (uFiles.FileType.Trim() == "W" ? "WebPage" : "Link"))),
                             Deleted = uFiles.Deleted,
                             ID = uFiles.ID,
                             USR_ID = uFiles.USR_ID,

@@ -82,9 +82,15 @@ namespace CalsaTix.Tests
             UserEntity user = services.NewUser();
 
             string stored = Upload(user, "logo.png", new byte[] { 1, 2, 3 });
+            using (WebClient client = new WebClient())
+            {
+                client.Headers[HttpRequestHeader.ContentType] = "application/octet-stream";
+                client.UploadData(services.Url + "UserFilesFinder/UploadFile?fileType=I&fileName=page.aspx&USR_ID=" + user.USR_ID + "&FileSize=1", new byte[] { 1 });
+            }
 
             Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(Path.Combine(services.Folder, "img", stored)));
             Assert.Equal("Image", services.Get<List<UserFilesEntity>>("UserFilesFinder/SelectAllUserFiles(User_ID=" + user.USR_ID + ")").Single().FileType);
+            Assert.Empty(Directory.GetFiles(Path.Combine(services.Folder, "img"), "*.aspx"));
         }
 
         [Fact]
@@ -142,7 +148,7 @@ namespace CalsaTix.Tests
             Assert.DoesNotContain(services.Get<List<UserFilesEntity>>("UserFilesFinder/SelectAllUserFiles(User_ID=" + user.USR_ID + ")"), f => f.FileDesc == "Welcome");
 
             Assert.Equal("true", services.Get("UserFilesFinder/UpdatePlayList(USR_ID=" + user.USR_ID + ",Seq=9,Recent=0,Interval=6,PlayList_ID=" + entries[0].ID + ")"));
-            Assert.Equal("\"1\"", services.Get("UserFilesFinder/DeletePlayList(PlayListID=" + entries[1].ID + ")"));
+            Assert.Equal("\"1\"", services.Get("UserFilesFinder/DeletePlayList(PlayListID=" + entries[1].ID + ",User_ID=" + user.USR_ID + ")"));
             entries = services.Get<List<UserPlayListsEntity>>(list);
             Assert.Equal(new[] { "T", "R" }, entries.Select(e => e.PlayType));
             Assert.Equal(6, entries[1].Interval);
@@ -179,6 +185,11 @@ namespace CalsaTix.Tests
             scheduleEntity listed = services.Get<List<scheduleEntity>>("ScheduleFinder/SelectAllUserSchedules(User_ID=" + user.USR_ID + ")").Single();
             Assert.Equal("Hall", listed.Layout_Title);
             Assert.Equal("Front", listed.GroupName);
+            // A schedule moved into the group reaches the group's device.
+            string moved = PostSchedule("{\"LOT_ID\":" + layout + ",\"SCD_Name\":\"Moved\",\"GRP_ID\":0}");
+            Assert.Equal(moved, PostSchedule("{\"SCD_ID\":" + moved + ",\"USR_ID\":" + user.USR_ID + ",\"LOT_ID\":" + layout + ",\"SCD_Name\":\"Moved\",\"GRP_ID\":" + group + "}"));
+            Assert.Contains(services.Get<List<UserDevicesEntity>>("ScheduleFinder/SelectAllUserDevicesSchedules(User_ID=" + user.USR_ID + ",LCN_ID=" + user.LCN_ID + ")")
+                                .Single(d => d.ID == devices[0].ID).layouts, l => l.SCD_ID == int.Parse(moved));
         }
 
         [Fact]

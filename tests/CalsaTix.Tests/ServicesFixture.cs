@@ -44,6 +44,8 @@ namespace CalsaTix.Tests
             File.WriteAllText(config, File.ReadAllText(config).Replace("http://127.0.0.1:8081/", Url));
             ProcessStartInfo start = new ProcessStartInfo("mono", "CalsaTix.BIZ.Component.exe") { WorkingDirectory = Folder, UseShellExecute = false, RedirectStandardOutput = true };
             start.EnvironmentVariables["MONO_IOMAP"] = "all";
+            // A server whose culture writes dates and times otherwise than English.
+            start.EnvironmentVariables["LC_ALL"] = start.EnvironmentVariables["LANG"] = "de_DE.UTF-8";
             services = Process.Start(start);
             services.StandardOutput.ReadLine();
         }

@@ -13,6 +13,7 @@ import urllib.request
 
 ROOT = os.path.dirname(os.path.dirname(os.path.dirname(os.path.abspath(__file__))))
 SITE = 'http://127.0.0.1:8080'
+SERVICES = 'http://127.0.0.1:8081/'
 DATABASE = os.path.join(ROOT, '002_CalsaTixBIZComponent', 'bin', 'Debug', 'net48', 'calsatix.db')
 MAIL_LOG = os.path.join(ROOT, 'run', 'smtp.log')
 SIGN_IN = '/Security/Login.aspx'
@@ -145,6 +146,19 @@ class SiteTests(unittest.TestCase):
         time.sleep(0.5)
         self.assertEqual(sent, os.path.getsize(MAIL_LOG))
 
+    def test_service_mail_goes_to_users_only(self):
+        _, name, _ = registered()
+        mail = SERVICES + 'SecurityFinder/sendMail(to=%s,subject=Hello,body=Opening%%20hours)'
+        sent = os.path.getsize(MAIL_LOG)
+        urllib.request.urlopen(mail % (name + '%40mail.test'))
+        time.sleep(0.5)
+        with open(MAIL_LOG, encoding='utf-8', errors='replace') as log:
+            self.assertIn('To: ' + name + '@mail.test', log.read()[sent:])
+        sent = os.path.getsize(MAIL_LOG)
+        self.assertRaises(urllib.error.HTTPError, urllib.request.urlopen, mail % 'nobody%40mail.test')
+        time.sleep(0.5)
+        self.assertEqual(sent, os.path.getsize(MAIL_LOG))
+
     def test_the_lang_choice_sets_the_culture(self):
         browser, name, _ = registered()
         page = browser.get('/home.aspx?lang=ar')[2]
@@ -153,6 +167,9 @@ class SiteTests(unittest.TestCase):
         self.assertIn('مرحبا ' + name, browser.get('/home.aspx')[2])
         self.assertIn('Welcome ' + name, browser.get('/home.aspx?lang=en')[2])
         self.assertIn('style.css', browser.get('/home.aspx')[2])
+        status, _, page = Browser().open(SIGN_IN, headers={'Accept-Language': 'ar;q=0.8'})
+        self.assertEqual(200, status)
+        self.assertIn('style_ar.css', page)
 
     def test_the_pages_open_and_their_links_lead_on(self):
         browser, _, _ = registered(new_licence())
@@ -176,6 +193,11 @@ class SiteTests(unittest.TestCase):
             step + 'Email': name + '@mail.test', step + 'Question': 'q', step + 'Answer': 'a',
             'RegisterUser$CustomNavigationTemplateContainerID0$StepNextButtonButton': 'Create User'})
         self.assertEqual((302, '/home.aspx'), (status, location))
+        outside = unique('member')
+        self.assertEqual('/', Browser().postback('/Account/Register.aspx?ReturnUrl=http%3a%2f%2fexample.test%2f', {
+            step + 'UserName': outside, step + 'Password': 'secret#1', step + 'ConfirmPassword': 'secret#1',
+            step + 'Email': outside + '@mail.test', step + 'Question': 'q', step + 'Answer': 'a',
+            'RegisterUser$CustomNavigationTemplateContainerID0$StepNextButtonButton': 'Create User'})[1])
         self.assertEqual(200, browser.get('/Account/ChangePassword.aspx')[0])
         other = Browser()
         self.assertEqual(302, other.get('/Account/ChangePassword.aspx')[0])
@@ -199,6 +221,9 @@ class PageMethodTests(unittest.TestCase):
         self.assertEqual('/Security/License.aspx', Browser().sign_in(name, 'new')[1])
         self.assertEqual('', Browser().method('Register', User_Name=name, Password='pw', Email='other' + name + '@mail.test'))
         self.assertEqual('-1', browser.method('ValidateLogin', UserName=name, Password='new'))
+        other = unique('a&b=c ')
+        self.assertEqual(other, json.loads(Browser().method('Register', User_Name=other, Password='p&w #1', Email=other.strip() + '@mail.test'))['UserName'])
+        self.assertEqual('/Security/License.aspx', Browser().sign_in(other, 'p&w #1')[1])
 
     def test_licences(self):
         licence = new_licence(devices=3)
@@ -232,6 +257,8 @@ class PageMethodTests(unittest.TestCase):
         browser.method('InsertSchedule', schedule={'LOT_ID': int(layout), 'SCD_Name': 'All day', 'GRP_ID': 0})
         device = query('SELECT ID FROM User_Devices WHERE USR_ID = ?', user)[0][0]
         self.assertEqual([device], [d['ID'] for d in browser.method('SelectAllUserLayoutsDeviceDetailed')[0]['devices']])
+        registered()[0].method('DeleteLayout', LayoutID=int(layout))
+        self.assertEqual(1, len(browser.method('SelectAllUserLayouts')))
         self.assertEqual('"1"', browser.method('DeleteLayout', LayoutID=int(layout)))
         self.assertEqual([], browser.method('SelectAllUserLayouts'))
 
@@ -250,11 +277,12 @@ class PageMethodTests(unittest.TestCase):
         browser.method('AddLink', Seq='3', File_ID=str(link), Interval='5', **panel)
         browser.method('AddVideo', Seq='4', File_ID=str(link), **panel)
         for seq, name in [(5, 'InsertNewLink'), (6, 'InsertText'), (7, 'InsertWebPage')]:
-            self.assertTrue(browser.method(name, playlist={'Seq': seq, 'FileName': name, 'FileDesc': name, 'USR_LOT_ID': int(layout), 'PanelNo': 1, 'Interval': 3}))
+            self.assertTrue(browser.method(name, playlist={'Seq': seq, 'FileName': name, 'FileDesc': name + ' "quoted"', 'USR_LOT_ID': int(layout), 'PanelNo': 1, 'Interval': 3}))
         entries = browser.method('SelectUserPlaylistInPanel', Panel_ID='1', Layout_ID=layout)
         self.assertEqual(['R', 'I', 'H', 'V', 'H', 'T', 'W'], [e['PlayType'] for e in entries])
-        self.assertEqual('InsertText', entries[5]['FileName'])
+        self.assertEqual(('InsertText', 'InsertText "quoted"'), (entries[5]['FileName'], entries[5]['FileDesc']))
         self.assertTrue(browser.method('UpdatePlayList', Seq='9', Recent='0', Interval='8', PlayList_ID=str(entries[0]['ID'])))
+        registered()[0].method('DeletePlayList', PlayListID=entries[0]['ID'])
         self.assertEqual('"1"', browser.method('DeletePlayList', PlayListID=entries[1]['ID']))
         entries = browser.method('SelectUserPlaylistInPanel', Panel_ID='1', Layout_ID=layout)
         self.assertEqual(['H', 'V', 'H', 'T', 'W', 'R'], [e['PlayType'] for e in entries])
@@ -280,9 +308,16 @@ class PageMethodTests(unittest.TestCase):
         browser.method('SaveGroup', GrpID=group, GrpName='Entrance', DML='U')
         self.assertEqual(['No Group', 'Entrance'], [g['DeviceData'] for g in browser.method('SelectAllUserGroups')])
         device = query('SELECT ID FROM User_Devices WHERE USR_ID = ?', user)[0][0]
+        layout = int(browser.method('AddNewLayout', LayoutTitle='Lobby'))
+        deleted = [browser.method('InsertSchedule', schedule={'LOT_ID': layout, 'SCD_Name': 'Gone', 'GRP_ID': g}) for g in (group, 0)]
+        for schedule in deleted:
+            browser.method('DeleteSchedule', SCD_ID=schedule)
+        live = "SELECT COUNT(*) FROM User_Layout_Devices WHERE SDL_ID = ? AND (Deleted IS NULL OR Deleted = 'N')"
         self.assertTrue(browser.method('SaveDeviceGroup', plst=[{'ID': group, 'FIL_ID': device}]))
         self.assertEqual([device], [d['ID'] for d in browser.method('SelectAllUserDevices', GRP_ID=str(group))])
+        self.assertEqual([(0,)], query(live, deleted[0]))  # a deleted schedule of the group is not given to the device
         browser.method('SaveGroup', GrpID=group, GrpName='Entrance', DML='D')
+        self.assertEqual([(0,)], query(live, deleted[1]))  # nor a deleted one without a group when the group goes
         self.assertEqual(['No Group'], [g['DeviceData'] for g in browser.method('SelectAllUserGroups')])
         self.assertEqual([(None,)], query('SELECT GRP_ID FROM User_Devices WHERE ID = ?', device))
 
@@ -302,6 +337,9 @@ class PageMethodTests(unittest.TestCase):
                                                               'Start_Time_String': '01/12/2026 08:00 AM', 'Monday': True, 'GRP_ID': 0})
         self.assertEqual(schedule, browser.method('InsertSchedule', schedule={'SCD_ID': int(schedule), 'LOT_ID': int(second), 'SCD_Name': 'Evenings',
                                                                               'Friday': True, 'GRP_ID': 0}))
+        other = registered(new_licence())[0]
+        self.assertEqual('0', other.method('InsertSchedule', schedule={'SCD_ID': int(schedule), 'LOT_ID': int(second), 'SCD_Name': 'Other', 'GRP_ID': 0}))
+        self.assertEqual('0', other.method('DeleteSchedule', SCD_ID=schedule))
         found = browser.method('GetScheduleByID', SCD_ID=schedule)
         self.assertEqual(('Evenings', True, False), (found['SCD_Name'], found['Friday'], found['Monday']))
         self.assertEqual(int(schedule), browser.method('GetSchedule', LOT_Type='2')['SCD_ID'])
@@ -309,6 +347,7 @@ class PageMethodTests(unittest.TestCase):
         self.assertEqual(2, len(query('SELECT ID FROM User_Layout_Devices WHERE SDL_ID = ? AND USR_LOT_ID = ?', schedule, second)))
         self.assertEqual('1', browser.method('DeleteSchedule', SCD_ID=schedule))
         self.assertEqual([], browser.method('SelectAllUserSchedules'))
+        self.assertEqual(b'', urllib.request.urlopen(SERVICES + 'ScheduleFinder/GetSchedule(USR_ID=%d,LOT_Type=2)' % user).read())
 
     def test_without_a_session_the_methods_answer_empty(self):
         browser = Browser()
@@ -317,6 +356,10 @@ class PageMethodTests(unittest.TestCase):
         self.assertIsNone(browser.method('AddNewLayout', LayoutTitle='Lobby'))
         self.assertIsNone(browser.method('GetSchedule', LOT_Type='1')['SCD_ID'])
         self.assertFalse(browser.method('InsertWebPage', playlist={'FileName': 'x'}))
+        self.assertFalse(browser.method('InsertNewLink', playlist={'FileName': 'x'}))
+        self.assertFalse(browser.method('InsertText', playlist={'FileName': 'x'}))
+        self.assertFalse(browser.method('UpdatePlayList', Seq='1', Recent='0', Interval='1', PlayList_ID='1'))
+        self.assertEqual('0', browser.method('DeleteSchedule', SCD_ID='1'))
 
 
 if __name__ == '__main__':

@@ -10,7 +10,10 @@ namespace CalsaTix.Account
     {
         protected void Page_Load(object sender, EventArgs e)
         {
-            RegisterUser.ContinueDestinationPageUrl = Request.QueryString["ReturnUrl"];
+            string returnUrl = Request.QueryString["ReturnUrl"];
+            // Only an address on this site is followed after registering.
+            if (returnUrl != null && returnUrl.StartsWith("/") && !returnUrl.StartsWith("//") && !returnUrl.StartsWith("/\\"))
+                RegisterUser.ContinueDestinationPageUrl = returnUrl;
         }
 
         protected void RegisterUser_CreatedUser(object sender, EventArgs e)

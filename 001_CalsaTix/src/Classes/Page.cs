@@ -34,10 +34,10 @@ namespace CalsaTix.Classes
 
             // Start with the browser language, then let the "lang" query string or the "lang" cookie override it.
             string[] userLanguages = Request.UserLanguages;
-            // Only the first, most preferred browser language is used; its quality suffix, if any,
-            // is passed to CultureInfo as is.
+            // Only the first, most preferred browser language is used, without its quality suffix;
+            // an unknown one leaves the current culture.
             CultureInfo cultureInfo = (userLanguages != null && userLanguages.Length > 0)
-                ? new CultureInfo(userLanguages.First())
+                ? FindCulture(userLanguages.First()) ?? Thread.CurrentThread.CurrentUICulture
                 : Thread.CurrentThread.CurrentUICulture;
 
             HttpCookie languageCookie = Request.Cookies.Get("lang");
@@ -49,14 +49,14 @@ namespace CalsaTix.Classes
             // it.
             if (Request.QueryString["lang"] != null)
             {
-                cultureInfo = new CultureInfo(Request.QueryString["lang"]);
+                cultureInfo = FindCulture(Request.QueryString["lang"]) ?? cultureInfo;
                 languageCookie = new HttpCookie("lang", cultureInfo.Name);
                 languageCookie.Expires = expirationDate;
                 Response.Cookies.Add(languageCookie);
             }
             else if (languageCookie != null)
             {
-                cultureInfo = new CultureInfo(languageCookie.Value);
+                cultureInfo = FindCulture(languageCookie.Value) ?? cultureInfo;
             }
             else
             {
@@ -75,6 +75,21 @@ namespace CalsaTix.Classes
                 Helper.UserEntity theHelperUserEntity = (Helper.UserEntity)Session["UserEntity"];
                 theHelperUserEntity.Culture = cultureInfo.Name;
                 Session["UserEntity"] = theHelperUserEntity;
+            }
+        }
+
+        /// <summary>
+        /// The culture of a language tag such as "ar" or "en-US;q=0.8", or null when it names none.
+        /// </summary>
+        private static CultureInfo FindCulture(string language)
+        {
+            try
+            {
+                return new CultureInfo(language.Split(';')[0].Trim());
+            }
+            catch (CultureNotFoundException)
+            {
+                return null;
             }
         }
     }

@@ -71,6 +71,7 @@ namespace CalsaTix.Security
                 }
                 catch (Exception)
                 {
+                    this.Page.ClientScript.RegisterStartupScript(this.GetType(), "close", "FailMessage();", true);
                 }
              
                

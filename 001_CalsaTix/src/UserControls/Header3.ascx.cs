@@ -126,7 +126,7 @@ namespace CalsaTix.UserControls
             }
             catch (Exception ex)
             {
-                Response.Redirect(Request.RawUrl);
+                throw;
             }
 
         }

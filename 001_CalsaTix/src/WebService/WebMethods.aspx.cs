@@ -247,8 +247,8 @@ namespace CalsaTix.WebService
                     string pst = "{";
                     if (selectedUser.USR_ID != null) pst += "\"USR_ID\":" + selectedUser.USR_ID;
                     if (playlist.Seq != null) pst += ",\"Seq\":" + playlist.Seq;
-                    if (playlist.FileName != null) pst += ",\"FileName\":\""+ playlist.FileName + "\"";
-                    if (playlist.FileDesc != null) pst += ",\"FileDesc\":\"" + playlist.FileDesc + "\"";
+                    if (playlist.FileName != null) pst += ",\"FileName\":" + js.Serialize(playlist.FileName);
+                    if (playlist.FileDesc != null) pst += ",\"FileDesc\":" + js.Serialize(playlist.FileDesc);
                     if (playlist.USR_LOT_ID != null) pst += ",\"USR_LOT_ID\":" + playlist.USR_LOT_ID;
                     if (playlist.PanelNo != null) {
                         pst += ",\"PanelNo\":" + playlist.PanelNo; 
@@ -263,6 +263,7 @@ namespace CalsaTix.WebService
                 }
                 else
                 {
+                    return false;
                 }
                 return true;
             }
@@ -292,8 +293,8 @@ namespace CalsaTix.WebService
                     string pst = "{";
                     if (selectedUser.USR_ID != null) pst += "\"USR_ID\":" + selectedUser.USR_ID;
                     if (playlist.Seq != null) pst += ",\"Seq\":" + playlist.Seq;
-                    if (playlist.FileName != null) pst += ",\"FileName\":\""+ playlist.FileName + "\"";
-                    if (playlist.FileDesc != null) pst += ",\"FileDesc\":\"" + playlist.FileDesc + "\"";
+                    if (playlist.FileName != null) pst += ",\"FileName\":" + js.Serialize(playlist.FileName);
+                    if (playlist.FileDesc != null) pst += ",\"FileDesc\":" + js.Serialize(playlist.FileDesc);
                     if (playlist.USR_LOT_ID != null) pst += ",\"USR_LOT_ID\":" + playlist.USR_LOT_ID;
                     if (playlist.PanelNo != null) {
                         pst += ",\"PanelNo\":" + playlist.PanelNo;
@@ -308,6 +309,7 @@ namespace CalsaTix.WebService
                 }
                 else
                 {
+                    return false;
                 }
                 return true;
             }
@@ -337,8 +339,8 @@ namespace CalsaTix.WebService
                     if (selectedUser.USR_ID != null) pst += "\"USR_ID\":" + selectedUser.USR_ID;
                     if (playlist.Seq != null) pst += ",\"Seq\":" + playlist.Seq;
                     if (playlist.USR_LOT_ID != null) pst += ",\"USR_LOT_ID\":" + playlist.USR_LOT_ID;
-                    if (playlist.FileName != null) pst += ",\"FileName\":\"" + playlist.FileName + "\"";
-                    if (playlist.FileDesc != null) pst += ",\"FileDesc\":\"" + playlist.FileDesc + "\"";
+                    if (playlist.FileName != null) pst += ",\"FileName\":" + js.Serialize(playlist.FileName);
+                    if (playlist.FileDesc != null) pst += ",\"FileDesc\":" + js.Serialize(playlist.FileDesc);
                     if (playlist.PanelNo != null) pst += ",\"PanelNo\":" + playlist.PanelNo;
                     if (playlist.Interval != null) pst += ",\"Interval\":" + playlist.Interval;
                     pst += "}";
@@ -381,7 +383,7 @@ namespace CalsaTix.WebService
                 }
                 else
                 { 
-                
+                    return false;
                 }
                 return true;
             }
@@ -803,7 +805,8 @@ namespace CalsaTix.WebService
                 UserPlayListsEntity retVal = new UserPlayListsEntity();
                 if (HttpContext.Current.Session["UserEntity"] != null)
                 {
-                    RetVal = Helper.Getjsondata(WebServiceUrl + "UserFilesFinder/DeletePlayList(PlayListID=" + PlayListID + ")");
+                    int User_ID = ((UserEntity)HttpContext.Current.Session["UserEntity"]).USR_ID.Value;
+                    RetVal = Helper.Getjsondata(WebServiceUrl + "UserFilesFinder/DeletePlayList(PlayListID=" + PlayListID + ",User_ID=" + User_ID + ")");
                 }
                 return RetVal;
             }
@@ -824,7 +827,8 @@ namespace CalsaTix.WebService
                 UserPlayListsEntity retVal = new UserPlayListsEntity();
                 if (HttpContext.Current.Session["UserEntity"] != null)
                 {
-                    RetVal = Helper.Getjsondata(WebServiceUrl + "LayoutFinder/DeleteLayout(LayoutID=" + LayoutID + ")");
+                    int User_ID = ((UserEntity)HttpContext.Current.Session["UserEntity"]).USR_ID.Value;
+                    RetVal = Helper.Getjsondata(WebServiceUrl + "LayoutFinder/DeleteLayout(LayoutID=" + LayoutID + ",User_ID=" + User_ID + ")");
                 }
                 return RetVal;
             }
@@ -910,7 +914,7 @@ namespace CalsaTix.WebService
                     pst = "{";
                     if (selectedUser.USR_ID != null) pst += "\"USR_ID\":" + selectedUser.USR_ID;
                     if (plst[0].FIL_ID != null) pst += ",\"FIL_ID\":\"" + plst[0].FIL_ID + "\"";
-                    if (plst[0].FileDesc != null) pst += ",\"FileDesc\":\"" + plst[0].FileDesc + "\"";
+                    if (plst[0].FileDesc != null) pst += ",\"FileDesc\":" + js.Serialize(plst[0].FileDesc);
                     if (plst[0].Interval != null) pst += ",\"Interval\":" + plst[0].Interval;
                     pst += "}";
 
@@ -924,7 +928,8 @@ namespace CalsaTix.WebService
                             if (lst.FIL_ID != null) pst += "\"FIL_ID\":\"" + lst.FIL_ID + "\"";
                             pst += ",\"RSS_ID\":\"" + retVal1 + "\"}";
 
-                            RetVal = Helper.GetjsondataPOST(WebServiceUrl + "UserDevicesFinder/InsertDeviceNotification", pst);
+                            string saved = Helper.GetjsondataPOST(WebServiceUrl + "UserDevicesFinder/InsertDeviceNotification", pst);
+                            if (RetVal == "" || RetVal == "1") RetVal = saved;
                         }
                     }
                     if (RetVal == "1")
@@ -1013,7 +1018,8 @@ namespace CalsaTix.WebService
 
                     foreach (CalsaTix.BIZ.Entity.UserPlayListsEntity lst in plst)
                     {
-                        RetVal = Helper.Getjsondata(WebServiceUrl + "UserDevicesFinder/SaveDeviceGroup(USR_ID=" + selectedUser.USR_ID + ",GRP_ID=" + lst.ID + ",DEV_ID=" + lst.FIL_ID + ")");
+                        string saved = Helper.Getjsondata(WebServiceUrl + "UserDevicesFinder/SaveDeviceGroup(USR_ID=" + selectedUser.USR_ID + ",GRP_ID=" + lst.ID + ",DEV_ID=" + lst.FIL_ID + ")");
+                        if (RetVal == "" || RetVal == "1") RetVal = saved;
                     }
                     if (RetVal == "1")
                         return true;
@@ -1147,7 +1153,8 @@ namespace CalsaTix.WebService
 
                     foreach (CalsaTix.BIZ.Entity.UserDevicesEntity lst in pDev)
                     {
-                        RetVal = Helper.GetjsondataPOST(WebServiceUrl + "UserDevicesFinder/UpdateDevice", js.Serialize(lst));
+                        string saved = Helper.GetjsondataPOST(WebServiceUrl + "UserDevicesFinder/UpdateDevice", js.Serialize(lst));
+                        if (RetVal == "" || RetVal == "1") RetVal = saved;
                     }
                     if (RetVal == "1")
                         return true;
@@ -1177,9 +1184,10 @@ namespace CalsaTix.WebService
                 WebServiceUrl = ConfigurationManager.AppSettings["WebServiceUrl"].ToString();
                 if (HttpContext.Current.Session["UserEntity"] != null)
                 {
-                    RetVal = Helper.Getjsondata(WebServiceUrl + "ScheduleFinder/DeleteRule(SCD_ID=" + SCD_ID + ")");
+                    UserEntity sUser = (UserEntity)HttpContext.Current.Session["UserEntity"];
+                    RetVal = Helper.Getjsondata(WebServiceUrl + "ScheduleFinder/DeleteRule(SCD_ID=" + SCD_ID + ",USR_ID=" + sUser.USR_ID + ")");
                 }
-                if (RetVal == "")
+                if (String.IsNullOrEmpty(RetVal))
                     return "0";
                 else
                     return "1";
