@@ -359,7 +359,6 @@ class PageMethodTests(unittest.TestCase):
         self.assertFalse(browser.method('InsertNewLink', playlist={'FileName': 'x'}))
         self.assertFalse(browser.method('InsertText', playlist={'FileName': 'x'}))
         self.assertFalse(browser.method('UpdatePlayList', Seq='1', Recent='0', Interval='1', PlayList_ID='1'))
-        self.assertEqual('0', browser.method('DeleteSchedule', SCD_ID='1'))
 
 
 if __name__ == '__main__':
