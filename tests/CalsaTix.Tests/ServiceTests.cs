@@ -37,13 +37,18 @@ namespace CalsaTix.Tests
             return Helper.GetjsondataPOST(services.Url + "ScheduleFinder/ChangeSchedule", json);
         }
 
-        string Upload(UserEntity user, string fileName, byte[] content)
+        void UploadFile(UserEntity user, string fileName, byte[] content)
         {
             using (WebClient client = new WebClient())
             {
                 client.Headers[HttpRequestHeader.ContentType] = "application/octet-stream";
                 client.UploadData(services.Url + "UserFilesFinder/UploadFile?fileType=I&fileName=" + fileName + "&USR_ID=" + user.USR_ID + "&FileSize=" + content.Length, content);
             }
+        }
+
+        string Upload(UserEntity user, string fileName, byte[] content)
+        {
+            UploadFile(user, fileName, content);
             return services.Get<List<UserFilesEntity>>("UserFilesFinder/SelectAllUserFiles(User_ID=" + user.USR_ID + ")").Single(f => f.FileDesc == fileName).FileName;
         }
 
@@ -82,11 +87,7 @@ namespace CalsaTix.Tests
             UserEntity user = services.NewUser();
 
             string stored = Upload(user, "logo.png", new byte[] { 1, 2, 3 });
-            using (WebClient client = new WebClient())
-            {
-                client.Headers[HttpRequestHeader.ContentType] = "application/octet-stream";
-                client.UploadData(services.Url + "UserFilesFinder/UploadFile?fileType=I&fileName=page.aspx&USR_ID=" + user.USR_ID + "&FileSize=1", new byte[] { 1 });
-            }
+            UploadFile(user, "page.aspx", new byte[] { 1 });
 
             Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(Path.Combine(services.Folder, "img", stored)));
             Assert.Equal("Image", services.Get<List<UserFilesEntity>>("UserFilesFinder/SelectAllUserFiles(User_ID=" + user.USR_ID + ")").Single().FileType);

@@ -186,18 +186,16 @@ class SiteTests(unittest.TestCase):
         self.assertEqual('/Security/ChangePassword.aspx', browser.postback(SIGN_IN, {}, 'lnk_Chng')[1])
 
     def test_membership_users_register_and_log_in(self):
+        def register(browser, name, return_url):
+            step = 'RegisterUser$ctl02$'
+            return browser.postback('/Account/Register.aspx?ReturnUrl=' + return_url, {
+                step + 'UserName': name, step + 'Password': 'secret#1', step + 'ConfirmPassword': 'secret#1',
+                step + 'Email': name + '@mail.test', step + 'Question': 'q', step + 'Answer': 'a',
+                'RegisterUser$CustomNavigationTemplateContainerID0$StepNextButtonButton': 'Create User'})
         name, browser = unique('member'), Browser()
-        step = 'RegisterUser$ctl02$'
-        status, location, _ = browser.postback('/Account/Register.aspx?ReturnUrl=%2fhome.aspx', {
-            step + 'UserName': name, step + 'Password': 'secret#1', step + 'ConfirmPassword': 'secret#1',
-            step + 'Email': name + '@mail.test', step + 'Question': 'q', step + 'Answer': 'a',
-            'RegisterUser$CustomNavigationTemplateContainerID0$StepNextButtonButton': 'Create User'})
+        status, location, _ = register(browser, name, '%2fhome.aspx')
         self.assertEqual((302, '/home.aspx'), (status, location))
-        outside = unique('member')
-        self.assertEqual('/', Browser().postback('/Account/Register.aspx?ReturnUrl=http%3a%2f%2fexample.test%2f', {
-            step + 'UserName': outside, step + 'Password': 'secret#1', step + 'ConfirmPassword': 'secret#1',
-            step + 'Email': outside + '@mail.test', step + 'Question': 'q', step + 'Answer': 'a',
-            'RegisterUser$CustomNavigationTemplateContainerID0$StepNextButtonButton': 'Create User'})[1])
+        self.assertEqual('/', register(Browser(), unique('member'), 'http%3a%2f%2fexample.test%2f')[1])
         self.assertEqual(200, browser.get('/Account/ChangePassword.aspx')[0])
         other = Browser()
         self.assertEqual(302, other.get('/Account/ChangePassword.aspx')[0])

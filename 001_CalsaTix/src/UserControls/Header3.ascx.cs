@@ -131,11 +131,6 @@ namespace CalsaTix.UserControls
 
         }
 
-        private static string EncodeKeyValue(string value)
-        {
-            return Uri.EscapeDataString(value).Replace("(", "%28").Replace(")", "%29").Replace("!", "%21").Replace("*", "%2A").Replace("'", "%27");
-        }
-
         protected void lnk_SignOut_Click(object sender, EventArgs e)
         {
             Session.Abandon();
