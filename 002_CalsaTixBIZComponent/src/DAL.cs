@@ -10,7 +10,7 @@ namespace CalsaTix.BIZ.Component
 {
     public class DAL
     {
-        #region 数据库连接辅助方法
+        #region Data access helper methods
         /// <summary>
         /// Each call opens its own context and saves at once. The same object passed in is returned
         /// after the save.

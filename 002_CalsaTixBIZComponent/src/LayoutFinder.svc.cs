@@ -110,7 +110,7 @@ namespace CalsaTix.BIZ.Component
             try
             {
                 Int32 LayoutID = 0;
-                Int32 LoyoutsNo = 0;
+                Int32 LayoutsNo = 0;
                 int vUser_ID = int.Parse(User_ID);
 
                 using (var contxt = new CalsatixEntities())
@@ -126,12 +126,12 @@ namespace CalsaTix.BIZ.Component
                     if (license != null)
                     {
 
-                        LoyoutsNo = (int)license.NoOfLayouts;
-                        int AddedLoyoutsNo = (from usrLot in contxt.User_Layouts
+                        LayoutsNo = (int)license.NoOfLayouts;
+                        int AddedLayoutsNo = (from usrLot in contxt.User_Layouts
                                               where usrLot.USR_ID == vUser_ID
                                               select usrLot).Count();
 
-                        if (LoyoutsNo > AddedLoyoutsNo)
+                        if (LayoutsNo > AddedLayoutsNo)
                         {
                             User_Layouts newLayout = new User_Layouts();
                             newLayout.Title = LayoutTitle;

@@ -26,7 +26,7 @@ namespace CalsaTix.BIZ.Component
 
                 using (CalsatixEntities context = new CalsatixEntities())
                 {
-                    var entities = (from x in context.User_Layouts.Join(context.User_Layout_Schedules, usr_lot => usr_lot.ID, sched => sched.USR_LOT_ID, (usr_lot, sched) => new { usr_lot, sched })
+                    schedule = (from x in context.User_Layouts.Join(context.User_Layout_Schedules, usr_lot => usr_lot.ID, sched => sched.USR_LOT_ID, (usr_lot, sched) => new { usr_lot, sched })
                                     where x.usr_lot.USR_ID == vUSR_ID && x.usr_lot.LayoutType == LOT_Type && (x.sched.Deleted == null || x.sched.Deleted == "N")
                                     select new scheduleEntity
                                     {
@@ -47,7 +47,6 @@ namespace CalsaTix.BIZ.Component
                                         Layout_Type = x.usr_lot.LayoutType
 
                                     }).FirstOrDefault();
-                    schedule = entities;
 
                     return schedule;
                 }
@@ -75,7 +74,7 @@ namespace CalsaTix.BIZ.Component
 
                 using (CalsatixEntities context = new CalsatixEntities())
                 {
-                    var entities = (from x in context.User_Layouts.Join(context.User_Layout_Schedules, usr_lot => usr_lot.ID, sched => sched.USR_LOT_ID, (usr_lot, sched) => new { usr_lot, sched })
+                    schedule = (from x in context.User_Layouts.Join(context.User_Layout_Schedules, usr_lot => usr_lot.ID, sched => sched.USR_LOT_ID, (usr_lot, sched) => new { usr_lot, sched })
                                     where x.usr_lot.USR_ID == vUSR_ID && x.sched.ID == vSCD_ID && (x.sched.Deleted == null || x.sched.Deleted == "N")
                                     select new scheduleEntity
                                     {
@@ -96,8 +95,6 @@ namespace CalsaTix.BIZ.Component
                                         Repeat = x.sched.repeat == null ? 0 : x.sched.repeat,
                                         Layout_Type = x.usr_lot.LayoutType
                                     }).FirstOrDefault();
-
-                    schedule = entities;
 
                     if (schedule.Start_Time != null)
                         schedule.Start_Time_String = schedule.Start_Time.Value.ToString("dd/MM/yyyy hh:mm tt", CultureInfo.InvariantCulture);

@@ -182,7 +182,6 @@ namespace CalsaTix.BIZ.Component
                 int vUser_ID = int.Parse(User_ID);
                 using (var context = new CalsatixEntities())
                 {
-                    User usr = new User();
                     OldPassword = Encrypt(OldPassword, "ENCRYPTION_KEY_PLACEHOLDER");
                     User myUser = context.Users.Where(u => u.ID == vUser_ID && u.Password == OldPassword).FirstOrDefault();
 
@@ -219,11 +218,9 @@ namespace CalsaTix.BIZ.Component
 
         private User UpdateUser(User usr)
         {
-            User UsrRslt = new User();
             try
             {
-                UsrRslt = (User)Update(usr, "CalsatixEntities.Users");
-                return UsrRslt;
+                return (User)Update(usr, "CalsatixEntities.Users");
 
             }
             catch (Exception ex)
@@ -342,7 +339,7 @@ namespace CalsaTix.BIZ.Component
 
             try
             {
-                User user = new User();
+                User user;
                 using (var context = new CalsatixEntities())
                 {
                     user = context.Users.Where(usr => usr.Email.Trim() == Mail.Trim()).FirstOrDefault();
@@ -582,7 +579,6 @@ namespace CalsaTix.BIZ.Component
                 int vFile_ID = int.Parse(File_ID);
                 using (var context = new CalsatixEntities())
                 {
-                    var usr = new User();
                     User_Files files = context.User_Files.Where(uFiles => uFiles.ID == vFile_ID
                                     && uFiles.USR_ID == vUser_ID).FirstOrDefault();
 

@@ -260,9 +260,8 @@ namespace CalsaTix.BIZ.Component
                                                                                     && (usrLayoutDev.Deleted == null ||
                                                                                     usrLayoutDev.Deleted == "N")).ToList();
 
-                                foreach (var item in userLayoutDevs)
+                                foreach (var itmUserLayoutDev in userLayoutDevs)
                                 {
-                                    var itmUserLayoutDev = item;
                                     itmUserLayoutDev.Deleted = "Y";
                                     itmUserLayoutDev.LastUpdate = Today;
                                     Update(itmUserLayoutDev, "CalsatixEntities.User_Layout_Devices");
@@ -324,9 +323,8 @@ namespace CalsaTix.BIZ.Component
                         var usrLotDev = ctx.User_Layout_Devices.Where(uLot => uLot.USR_DEV_ID == device.ID
                             && (uLot.Deleted == null || uLot.Deleted == "N")).ToList();
 
-                        foreach (var item in usrLotDev)
+                        foreach (var itmUsrLot in usrLotDev)
                         {
-                            var itmUsrLot = item;
                             itmUsrLot.Deleted = "Y";
                             itmUsrLot.LastUpdate = Today;
                             Update(itmUsrLot, "User_Layout_Devices");

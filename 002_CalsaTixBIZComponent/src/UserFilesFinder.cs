@@ -70,13 +70,6 @@ namespace CalsaTix.BIZ.Component
                 using (CalsatixEntities calsaTixContext = new CalsatixEntities())
                 {
                     
-                   var query = (from usr in calsaTixContext.Users
-                              join uFiles in calsaTixContext.User_Files
-                              on usr.ID equals uFiles.USR_ID
-                              where (usr.ID == vUserID && (uFiles.Deleted=="N" || uFiles.Deleted == null))
-                              select uFiles).ToList<User_Files>();
-               
-
                     var files = (from uFiles in calsaTixContext.User_Files
                            where (uFiles.USR_ID == vUserID && ( uFiles.Deleted == "N" || uFiles.Deleted==null) && uFiles.FileType != "T")
                            select new UserFilesEntity()
@@ -109,7 +102,6 @@ namespace CalsaTix.BIZ.Component
                 int vFile_ID = Int32.Parse(File_ID);
                 using (CalsatixEntities calsaTixContext = new CalsatixEntities())
                 {
-                    User usr = new User();
                     User_Files uFile = (from uFiles in calsaTixContext.User_Files where (uFiles.ID == vFile_ID && uFiles.USR_ID == vUser_ID) select uFiles).FirstOrDefault<User_Files>();
 
                     UserFilesEntity entity = new UserFilesEntity();
