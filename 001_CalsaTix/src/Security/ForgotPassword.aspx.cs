@@ -29,7 +29,7 @@ namespace CalsaTix.Security
                 {
                     WebServiceUrl = System.Configuration.ConfigurationManager.AppSettings["WebServiceUrl"].ToString();
 
-                    Helper.UserEntity UserDetail = new Helper.UserEntity();
+                    Helper.UserEntity UserDetail;
                   
                     ResultJson = Helper.Getjsondata(WebServiceUrl + "SecurityFinder/GetUserByEmail(Mail="+ Uri.EscapeDataString(txtEmail.Text) +")");
 

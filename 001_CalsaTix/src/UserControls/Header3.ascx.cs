@@ -32,11 +32,10 @@ namespace CalsaTix.UserControls
 
                             if (json_data != "")
                             {
-                                CalsaTix.Classes.Helper.UserEntity UserEntity_ = new CalsaTix.Classes.Helper.UserEntity();
-                                UserEntity_ = Helper.Deserialise<CalsaTix.Classes.Helper.UserEntity>(json_data);
-                                Session["UserEntity"] = UserEntity_;
-                                HF_Culture.Value = UserEntity_.Culture;
-                                string json_data2 = Helper.Getjsondata(WebServiceUrl + "UserDevicesFinder/DoesUserHasLiscense?USR_ID=" + UserEntity_.USR_ID.ToString() + "&today=" + System.DateTime.Now.ToString("dd/MM/yyyy"));
+                                Helper.UserEntity userEntity = Helper.Deserialise<Helper.UserEntity>(json_data);
+                                Session["UserEntity"] = userEntity;
+                                HF_Culture.Value = userEntity.Culture;
+                                string json_data2 = Helper.Getjsondata(WebServiceUrl + "UserDevicesFinder/DoesUserHasLiscense?USR_ID=" + userEntity.USR_ID.ToString() + "&today=" + System.DateTime.Now.ToString("dd/MM/yyyy"));
 
                                 if (json_data2 != "\"\"") Response.Redirect("~/UserLayouts.aspx", false);
                                 else Response.Redirect("~/Security/License.aspx", false);
@@ -71,27 +70,27 @@ namespace CalsaTix.UserControls
                 }
                 else
                 {
-                    CalsaTix.Classes.Helper.UserEntity UserEntity_ = (CalsaTix.Classes.Helper.UserEntity)Session["UserEntity"];
+                    Helper.UserEntity userEntity = (Helper.UserEntity)Session["UserEntity"];
 
-                    HF_Root.Value = System.Configuration.ConfigurationManager.AppSettings["WebServiceUrl"].ToString(); ;
+                    HF_Root.Value = System.Configuration.ConfigurationManager.AppSettings["WebServiceUrl"].ToString();
                     if (Request.Path != "/Security/Login.aspx")
                     {
                         lnk_SignOut.Visible = true;
                         lnk_ChangePasswd.Visible = true;
                         if (System.Threading.Thread.CurrentThread.CurrentUICulture.DisplayName == "Arabic")
                         {
-                            lblUserName.Text = "مرحبا " + ((CalsaTix.Classes.Helper.UserEntity)Session["UserEntity"]).UserName;
+                            lblUserName.Text = "مرحبا " + userEntity.UserName;
                         }
                         else
                         {
-                            lblUserName.Text = "Welcome " + ((CalsaTix.Classes.Helper.UserEntity)Session["UserEntity"]).UserName;
+                            lblUserName.Text = "Welcome " + userEntity.UserName;
                         }
                     }
                     else
                     {
                         Session["UserEntity"] = null;
                     }
-                    HF_Culture.Value = UserEntity_.Culture;
+                    HF_Culture.Value = userEntity.Culture;
                     if (Request.Path == "/Security/License.aspx" || Request.Path == "/Security/Login.aspx")
                     {
                         this.Page.ClientScript.RegisterStartupScript(this.GetType(), "close", "EnableMenu(false);", true);
@@ -107,19 +106,19 @@ namespace CalsaTix.UserControls
                 {
                     if (System.Threading.Thread.CurrentThread.CurrentUICulture.DisplayName == "Arabic")
                     {
-                        HtmlLink CSSAr_ = new HtmlLink();
-                        CSSAr_.Href = "../css/style_ar.css";
-                        CSSAr_.Attributes.Add("type", "text/css");
-                        CSSAr_.Attributes.Add("rel", "stylesheet");
-                        Page.Header.Controls.Add(CSSAr_);
+                        HtmlLink cssArabic = new HtmlLink();
+                        cssArabic.Href = "../css/style_ar.css";
+                        cssArabic.Attributes.Add("type", "text/css");
+                        cssArabic.Attributes.Add("rel", "stylesheet");
+                        Page.Header.Controls.Add(cssArabic);
                     }
                     else
                     {
-                        HtmlLink CSS_ = new HtmlLink();
-                        CSS_.Href = "../css/style.css";
-                        CSS_.Attributes.Add("type", "text/css");
-                        CSS_.Attributes.Add("rel", "stylesheet");
-                        Page.Header.Controls.Add(CSS_);
+                        HtmlLink css = new HtmlLink();
+                        css.Href = "../css/style.css";
+                        css.Attributes.Add("type", "text/css");
+                        css.Attributes.Add("rel", "stylesheet");
+                        Page.Header.Controls.Add(css);
                     }
                 }
 

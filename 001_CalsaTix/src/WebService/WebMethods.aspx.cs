@@ -237,8 +237,7 @@ namespace CalsaTix.WebService
             {
                 WebServiceUrl = ConfigurationManager.AppSettings["WebServiceUrl"].ToString();
                 JavaScriptSerializer js = new JavaScriptSerializer();
-                UserEntity selectedUser = new UserEntity();
-                selectedUser = (UserEntity)HttpContext.Current.Session["UserEntity"];
+                UserEntity selectedUser = (UserEntity)HttpContext.Current.Session["UserEntity"];
                 UserPlayListsEntity retVal = new UserPlayListsEntity();
                 if (selectedUser != null)
                 {
@@ -283,8 +282,7 @@ namespace CalsaTix.WebService
             {
                 WebServiceUrl = ConfigurationManager.AppSettings["WebServiceUrl"].ToString();
                 JavaScriptSerializer js = new JavaScriptSerializer();
-                UserEntity selectedUser = new UserEntity();
-                selectedUser = (UserEntity)HttpContext.Current.Session["UserEntity"];
+                UserEntity selectedUser = (UserEntity)HttpContext.Current.Session["UserEntity"];
                 UserPlayListsEntity retVal = new UserPlayListsEntity();
                 if (selectedUser != null)
                 {
@@ -328,8 +326,7 @@ namespace CalsaTix.WebService
             {
                 WebServiceUrl = ConfigurationManager.AppSettings["WebServiceUrl"].ToString();
                 JavaScriptSerializer js = new JavaScriptSerializer();
-                UserEntity selectedUser = new UserEntity();
-                selectedUser = (UserEntity)HttpContext.Current.Session["UserEntity"];
+                UserEntity selectedUser = (UserEntity)HttpContext.Current.Session["UserEntity"];
                 UserPlayListsEntity retVal = new UserPlayListsEntity();
                 if (selectedUser != null)
                 {
@@ -371,7 +368,6 @@ namespace CalsaTix.WebService
             try
             {
                 WebServiceUrl = ConfigurationManager.AppSettings["WebServiceUrl"].ToString();
-                UserPlayListsEntity retVal = new UserPlayListsEntity();
                 if (HttpContext.Current.Session["UserEntity"] != null)
                 {
                     int User_ID = ((UserEntity)HttpContext.Current.Session["UserEntity"]).USR_ID.Value;
@@ -408,7 +404,6 @@ namespace CalsaTix.WebService
                 if (HttpContext.Current.Session["UserEntity"] != null)
                 {
                     int User_ID = ((UserEntity)HttpContext.Current.Session["UserEntity"]).USR_ID.Value;
-                    HttpCookie username = new HttpCookie("User_ID", User_ID.ToString());
                     RetVal = Helper.Getjsondata(WebServiceUrl + "UserFilesFinder/SelectAllUserLayouts(User_ID=" + User_ID + ")");
                     UserLayouts = Helper.Deserialise<List<UserLayoutEntity>>(RetVal);
                 }
@@ -434,7 +429,6 @@ namespace CalsaTix.WebService
                 if (HttpContext.Current.Session["UserEntity"] != null)
                 {
                     int User_ID = ((UserEntity)HttpContext.Current.Session["UserEntity"]).USR_ID.Value;
-                    HttpCookie username = new HttpCookie("User_ID", User_ID.ToString());
                     RetVal = Helper.Getjsondata(WebServiceUrl + "LayoutFinder/SelectAllUserLayoutsDeviceDetailed(User_ID=" + User_ID.ToString() + ")");
                     UserLayouts = Helper.Deserialise<List<UserLayoutEntity>>(RetVal);
                 }
@@ -460,7 +454,6 @@ namespace CalsaTix.WebService
                 {
                     int User_ID = ((UserEntity)HttpContext.Current.Session["UserEntity"]).USR_ID.Value;
                     int LCN_ID = ((UserEntity)HttpContext.Current.Session["UserEntity"]).LCN_ID.Value;
-                    HttpCookie username = new HttpCookie("User_ID", User_ID.ToString());
                     RetVal = Helper.Getjsondata(WebServiceUrl + "ScheduleFinder/SelectAllUserDevicesSchedules(User_ID=" + User_ID.ToString() + ",LCN_ID=" + LCN_ID.ToString() + ")");
                     UserDevices = Helper.Deserialise<List<UserDevicesEntity>>(RetVal);
                 }
@@ -566,7 +559,6 @@ namespace CalsaTix.WebService
                 if (HttpContext.Current.Session["UserEntity"] != null)
                 {
                     int User_ID = ((UserEntity)HttpContext.Current.Session["UserEntity"]).USR_ID.Value;
-                    HttpCookie username = new HttpCookie("User_ID", User_ID.ToString());
                     RetVal = Helper.Getjsondata(WebServiceUrl + "UserFilesFinder/SelectAllRSS()");
                     UserFiles = Helper.Deserialise<List<RSSEntity>>(RetVal);
                 }
@@ -594,7 +586,6 @@ namespace CalsaTix.WebService
                 if (HttpContext.Current.Session["UserEntity"] != null)
                 {
                     int User_ID = ((UserEntity)HttpContext.Current.Session["UserEntity"]).USR_ID.Value;
-                    HttpCookie username = new HttpCookie("User_ID", User_ID.ToString());
                     RetVal = Helper.Getjsondata(WebServiceUrl + "UserFilesFinder/SelectAllUserFilesByType(FileType=" + FileType + ",User_ID=" + User_ID + ")");
                     UserFiles = Helper.Deserialise<List<UserFilesEntity>>(RetVal);
                 }
@@ -802,7 +793,6 @@ namespace CalsaTix.WebService
             try
             {
                 WebServiceUrl = ConfigurationManager.AppSettings["WebServiceUrl"].ToString();
-                UserPlayListsEntity retVal = new UserPlayListsEntity();
                 if (HttpContext.Current.Session["UserEntity"] != null)
                 {
                     int User_ID = ((UserEntity)HttpContext.Current.Session["UserEntity"]).USR_ID.Value;
@@ -824,7 +814,6 @@ namespace CalsaTix.WebService
             try
             {
                 WebServiceUrl = ConfigurationManager.AppSettings["WebServiceUrl"].ToString();
-                UserPlayListsEntity retVal = new UserPlayListsEntity();
                 if (HttpContext.Current.Session["UserEntity"] != null)
                 {
                     int User_ID = ((UserEntity)HttpContext.Current.Session["UserEntity"]).USR_ID.Value;
@@ -877,10 +866,8 @@ namespace CalsaTix.WebService
             try
             {
                 WebServiceUrl = ConfigurationManager.AppSettings["WebServiceUrl"].ToString();
-                List<UserDevicesEntity> UserDevices = new List<UserDevicesEntity>();
                 if (HttpContext.Current.Session["UserEntity"] != null)
                 {
-                    UserEntity sUser = (UserEntity)HttpContext.Current.Session["UserEntity"];
                     RetVal = Helper.Getjsondata(WebServiceUrl + "DevicesFinder/GetDeviceDataByID(DEV_ID=" + DEV_ID + ")");
                     RetVal = RetVal.Replace('"', ' ');
                 }
@@ -902,16 +889,12 @@ namespace CalsaTix.WebService
             {
                 WebServiceUrl = ConfigurationManager.AppSettings["WebServiceUrl"].ToString();
                 JavaScriptSerializer js = new JavaScriptSerializer();
-                UserEntity selectedUser = new UserEntity();
-                selectedUser = (UserEntity)HttpContext.Current.Session["UserEntity"];
-                UserPlayListsEntity retVal = new UserPlayListsEntity();
+                UserEntity selectedUser = (UserEntity)HttpContext.Current.Session["UserEntity"];
                 if (selectedUser != null)
                 {
                     int User_ID = ((UserEntity)HttpContext.Current.Session["UserEntity"]).USR_ID.Value;
 
-                    string pst = "";
-
-                    pst = "{";
+                    string pst = "{";
                     if (selectedUser.USR_ID != null) pst += "\"USR_ID\":" + selectedUser.USR_ID;
                     if (plst[0].FIL_ID != null) pst += ",\"FIL_ID\":\"" + plst[0].FIL_ID + "\"";
                     if (plst[0].FileDesc != null) pst += ",\"FileDesc\":" + js.Serialize(plst[0].FileDesc);
@@ -1008,10 +991,7 @@ namespace CalsaTix.WebService
             try
             {
                 WebServiceUrl = ConfigurationManager.AppSettings["WebServiceUrl"].ToString();
-                JavaScriptSerializer js = new JavaScriptSerializer();
-                UserEntity selectedUser = new UserEntity();
-                selectedUser = (UserEntity)HttpContext.Current.Session["UserEntity"];
-                UserPlayListsEntity retVal = new UserPlayListsEntity();
+                UserEntity selectedUser = (UserEntity)HttpContext.Current.Session["UserEntity"];
                 if (selectedUser != null)
                 {
                     int User_ID = ((UserEntity)HttpContext.Current.Session["UserEntity"]).USR_ID.Value;
@@ -1121,7 +1101,6 @@ namespace CalsaTix.WebService
                 WebServiceUrl = ConfigurationManager.AppSettings["WebServiceUrl"].ToString();
                 if (HttpContext.Current.Session["UserEntity"] != null)
                 {
-                    UserEntity sUser = (UserEntity)HttpContext.Current.Session["UserEntity"];
                     JavaScriptSerializer js = new JavaScriptSerializer();
                     RetVal = Helper.GetjsondataPOST(WebServiceUrl + "UserDevicesFinder/UpdateDevice", js.Serialize(pDevice));
                 }
@@ -1144,9 +1123,7 @@ namespace CalsaTix.WebService
             {
                 WebServiceUrl = ConfigurationManager.AppSettings["WebServiceUrl"].ToString();
                 JavaScriptSerializer js = new JavaScriptSerializer();
-                UserEntity selectedUser = new UserEntity();
-                selectedUser = (UserEntity)HttpContext.Current.Session["UserEntity"];
-                UserPlayListsEntity retVal = new UserPlayListsEntity();
+                UserEntity selectedUser = (UserEntity)HttpContext.Current.Session["UserEntity"];
                 if (selectedUser != null)
                 {
                     int User_ID = ((UserEntity)HttpContext.Current.Session["UserEntity"]).USR_ID.Value;
@@ -1212,7 +1189,6 @@ namespace CalsaTix.WebService
                 if (HttpContext.Current.Session["UserEntity"] != null)
                 {
                     int User_ID = ((UserEntity)HttpContext.Current.Session["UserEntity"]).USR_ID.Value;
-                    HttpCookie username = new HttpCookie("User_ID", User_ID.ToString());
                     RetVal = Helper.Getjsondata(WebServiceUrl + "ScheduleFinder/SelectAllUserSchedules(User_ID=" + User_ID.ToString() + ")");
                     Schedule = Helper.Deserialise<List<scheduleEntity>>(RetVal);
                 }
