@@ -14,7 +14,7 @@ import urllib.request
 ROOT = os.path.dirname(os.path.dirname(os.path.dirname(os.path.abspath(__file__))))
 SITE = 'http://127.0.0.1:8080'
 SERVICES = 'http://127.0.0.1:8081/'
-DATABASE = os.path.join(ROOT, '002_CalsaTixBIZComponent', 'bin', 'Debug', 'net48', 'calsatix.db')
+DATABASE = os.path.join(ROOT, 'CalsaTix.BIZ.Component', 'bin', 'Debug', 'net48', 'calsatix.db')
 MAIL_LOG = os.path.join(ROOT, 'run', 'smtp.log')
 SIGN_IN = '/Security/Login.aspx'
 
