@@ -189,9 +189,9 @@ namespace CalsaTix.BIZ.Component
                     {
                         NewPassword = Encrypt(NewPassword, "ENCRYPTION_KEY_PLACEHOLDER");
                         myUser.Password = NewPassword;
-                        User usr1 = UpdateUser(myUser);
-                        return new UserEntity { UserName = usr1.UserName, Password = usr1.Password
-                                    , Email = usr1.Email, USR_ID = usr1.ID };
+                        User updatedUser = UpdateUser(myUser);
+                        return new UserEntity { UserName = updatedUser.UserName, Password = updatedUser.Password
+                                    , Email = updatedUser.Email, USR_ID = updatedUser.ID };
                     }
 
                     return null;

@@ -18,8 +18,8 @@ namespace CalsaTix.Classes
     {
         protected void Page_PreInit(object sender, EventArgs e)
         {
-            Helper.UserEntity theHelperUserEntity = (Helper.UserEntity)Session["UserEntity"];
-            if (theHelperUserEntity != null)
+            Helper.UserEntity userEntity = (Helper.UserEntity)Session["UserEntity"];
+            if (userEntity != null)
             {
 
             }
@@ -72,9 +72,9 @@ namespace CalsaTix.Classes
 
             if (Session["UserEntity"] != null)
             {
-                Helper.UserEntity theHelperUserEntity = (Helper.UserEntity)Session["UserEntity"];
-                theHelperUserEntity.Culture = cultureInfo.Name;
-                Session["UserEntity"] = theHelperUserEntity;
+                Helper.UserEntity userEntity = (Helper.UserEntity)Session["UserEntity"];
+                userEntity.Culture = cultureInfo.Name;
+                Session["UserEntity"] = userEntity;
             }
         }
 

@@ -901,15 +901,15 @@ namespace CalsaTix.WebService
                     if (plst[0].Interval != null) pst += ",\"Interval\":" + plst[0].Interval;
                     pst += "}";
 
-                    string retVal1 = Helper.GetjsondataPOST(WebServiceUrl + "UserDevicesFinder/InsertNotification", pst);
+                    string notificationID = Helper.GetjsondataPOST(WebServiceUrl + "UserDevicesFinder/InsertNotification", pst);
 
-                    if (retVal1 != "0")
+                    if (notificationID != "0")
                     {
                         foreach (CalsaTix.BIZ.Entity.UserPlayListsEntity lst in plst)
                         {
                             pst = "{";
                             if (lst.FIL_ID != null) pst += "\"FIL_ID\":\"" + lst.FIL_ID + "\"";
-                            pst += ",\"RSS_ID\":\"" + retVal1 + "\"}";
+                            pst += ",\"RSS_ID\":\"" + notificationID + "\"}";
 
                             string saved = Helper.GetjsondataPOST(WebServiceUrl + "UserDevicesFinder/InsertDeviceNotification", pst);
                             if (RetVal == "" || RetVal == "1") RetVal = saved;
